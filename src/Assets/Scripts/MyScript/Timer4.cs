@@ -1,0 +1,165 @@
+using UnityEngine;
+
+public class Timer4 : MonoBehaviour
+{
+    public static bool finished = false;
+	public static bool started = false;
+    public Texture winningPicture;
+           
+   public GUIText timer;
+    public GUIText bestScore;
+	public float raceTime4;
+	public float bestTime=0f;
+	public static int vorota=0;
+	public int vorota4=0;
+	public Texture restart;
+	
+	public Texture mainmenu;
+	public Texture next;
+	public float timeSaved;
+	public float bestSavesdTime4;
+	
+	public bool ad=false;
+   
+	void OnTriggerEnter()
+	{
+		vorota4++;
+		
+		Debug.Log("Гонка окончена!");
+		if(vorota4==10)
+		finished=true;
+	}
+	
+    void OnGUI()
+    {
+		bool a=true;
+		
+		if(finished && MyChooseLevel.Lock5!=a)
+		{
+			vorota=0;
+			vorota4=0;
+			
+			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), restart)){
+				if(MyChooseLevel.Lock9!=a){
+					coins.coinObjectCrossed=false;
+					coins2.coinObjectCrossed2=false;
+					coins3.coinObjectCrossed3=false;
+					coins4.coinObjectCrossed4=false;
+					coins5.coinObjectCrossed5=false;
+					coins6.coinObjectCrossed6=false;
+					coins7.coinObjectCrossed7=false;
+					coins8.coinObjectCrossed8=false;
+					coins9.coinObjectCrossed9=false;
+					coins10.coinObjectCrossed10=false;
+				}
+			
+				Debug.Log("Restart button was pressed awesome");
+				Application.LoadLevel("4th_level");
+				finished=false;
+				started=false;
+			}
+		
+			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), mainmenu)){
+				if(MyChooseLevel.Lock9!=a){
+					coins.coinObjectCrossed=false;
+					coins2.coinObjectCrossed2=false;
+					coins3.coinObjectCrossed3=false;
+					coins4.coinObjectCrossed4=false;
+					coins5.coinObjectCrossed5=false;
+					coins6.coinObjectCrossed6=false;
+					coins7.coinObjectCrossed7=false;
+					coins8.coinObjectCrossed8=false;
+					coins9.coinObjectCrossed9=false;
+					coins10.coinObjectCrossed10=false;
+				}
+				coins10.coinObjectCrossed10=false;
+				finished=false;
+				started=false;
+				Timer.finished=false;
+				Timer.started=false;
+			
+				Application.LoadLevel("Menu");
+			}	
+		}
+		
+		if(finished && MyChooseLevel.Lock5==a)
+		{
+			vorota=0;
+			vorota4=0;
+			
+			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), restart)){
+				if(MyChooseLevel.Lock9!=a){
+					coins.coinObjectCrossed=false;
+					coins2.coinObjectCrossed2=false;
+					coins3.coinObjectCrossed3=false;
+					coins4.coinObjectCrossed4=false;
+					coins5.coinObjectCrossed5=false;
+					coins6.coinObjectCrossed6=false;
+					coins7.coinObjectCrossed7=false;
+					coins8.coinObjectCrossed8=false;
+					coins9.coinObjectCrossed9=false;
+					coins10.coinObjectCrossed10=false;
+				}
+			
+				Debug.Log("Restart button was pressed awesome");
+				Application.LoadLevel("4th_level");
+				finished=false;
+				started=false;
+			}
+		
+			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), next)){
+				if(MyChooseLevel.Lock9!=a){
+					coins.coinObjectCrossed=false;
+					coins2.coinObjectCrossed2=false;
+					coins3.coinObjectCrossed3=false;
+					coins4.coinObjectCrossed4=false;
+					coins5.coinObjectCrossed5=false;
+					coins6.coinObjectCrossed6=false;
+					coins7.coinObjectCrossed7=false;
+					coins8.coinObjectCrossed8=false;
+					coins9.coinObjectCrossed9=false;
+					coins10.coinObjectCrossed10=false;
+				}
+				finished=false;
+				started=false;
+				Timer.finished=false;
+				Timer.started=false;
+				
+				Application.LoadLevel("5th_level");
+			}	
+		}
+		
+	}
+	
+	void Update(){
+			bool a=true;
+			
+			bestSavesdTime4=PlayerPrefs.GetFloat("newTime4");
+			bestScore.text=bestSavesdTime4.ToString("f3");
+		
+		if(!finished && started==a){
+			vorota4=vorota;
+			raceTime4+=1*Time.deltaTime;
+			timer.text=raceTime4.ToString("f3");
+		}
+
+		if(finished){
+			if(!ad)
+			ad=true;
+			
+			if(bestSavesdTime4!=0 && raceTime4<bestSavesdTime4)
+					PlayerPrefs.SetFloat("newTime4", raceTime4);
+			
+			else if (bestSavesdTime4 ==0)
+				PlayerPrefs.SetFloat("newTime4", raceTime4);
+				
+		}
+	}
+	
+	void Start(){
+	ad=false;
+	vorota4=0;
+		vorota=0;
+		}
+
+}

@@ -1,0 +1,265 @@
+using UnityEngine;
+
+[ExecuteInEditMode()]
+[RequireComponent(typeof(AudioSource))]
+public class Champ_1_choose : MonoBehaviour {
+	public static bool activ;
+	
+	public AudioClip TouchIn; 
+	public AudioClip TouchOut; 
+	public string LevelName;
+	public bool is_NewGame;
+	public bool is_Options;
+	public static bool OptionsGUI;
+	public Texture backbutton;
+	
+	public bool Lock2;
+	public static bool Lock3;
+	public static bool Lock4;
+	public static bool Lock5;
+	public static bool Lock6;
+	public static bool Lock7;
+	public static bool Lock8;
+	public static bool Lock9;
+	
+	public static bool off;
+	public bool is_Exit;
+	
+	public GameObject camera1;
+	public GameObject camera2;
+	
+	public bool paused;
+	
+	public Texture button1;
+	public Texture button2;
+	public Texture button3;
+	public Texture button4;
+	public Texture button5;
+	public Texture button6;
+	public Texture button7;
+	public Texture button8;
+	public Texture button9;
+	
+	public Texture lock_button2;
+	public Texture lock_button3;
+	public Texture lock_button4;
+	public Texture lock_button5;
+	public Texture lock_button6;
+	public Texture lock_button7;
+	public Texture lock_button8;
+	public Texture lock_button9;
+	
+	public GUIText level_2UnText;
+	
+	public static float saveLock;
+	
+	
+	void Update()
+	{
+		camera1.active = true;
+		camera2.active = false;
+		
+		saveLock = PlayerPrefs.GetFloat("lock");
+	}
+	
+	void OnMouseDown () 
+	{
+		audio.PlayOneShot(TouchIn);
+
+	}
+	
+	void OnMouseUp ()
+	{
+		audio.PlayOneShot(TouchOut);
+		if (is_NewGame)
+		{
+			Timer.vorota = 0;
+			OptionsGUI = true;
+			Time.timeScale = 0;
+			paused = true;
+		}
+		
+	}
+	
+	void Start () 
+	{
+		Lock2 = false;
+		
+		Lock3 = false;
+		Lock4 = false;
+		Lock5 = false;
+		Lock6 = false;
+		Lock7 = false;
+		Lock8 = false;
+		Lock9 = false;
+	}
+	
+	void OnGUI ()
+	{	
+		if (off == true)
+		{
+			float child;
+			
+			child = PlayerPrefs.GetFloat("newTime2");
+			
+			Lock2 = true;
+			if (Lock2 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 320, Screen.height / 2 - 50, 200, 60), button2) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_2_level.activ = true;
+				}
+			}
+			else if (Lock2 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 320, Screen.height / 2 - 50, 200, 60), lock_button2) )
+					level_2UnText.text = "For unlock 2nd level ride 1st level for 38.700 sec";
+			}
+			
+			float child2;
+			child2 = PlayerPrefs.GetFloat("newTime3");
+			Lock3 = true;
+			if (Lock3 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 320, Screen.height / 2 + 30, 200, 60), button3) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_3_level.activ = true;
+				}
+			}
+			else if (Lock3 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 320, Screen.height / 2 + 30, 200, 60), lock_button3) )
+					level_2UnText.text = "For unlock 3rd level collect 350 gold";
+			}
+
+			float child4;
+			child4 = PlayerPrefs.GetFloat("newTime4");
+			Lock4 = true;
+			if (Lock4 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 95, Screen.height / 2 - 130, 200, 60), button4) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_4_level.activ = true;
+				}
+			}
+			else if (Lock4 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 95, Screen.height / 2 - 130, 200, 60), lock_button4) )
+					level_2UnText.text = "For unlock 4th level collect 400 gold";
+			}
+
+			float child5;
+			child5 = PlayerPrefs.GetFloat("newTime5");
+			Lock5 = true;
+			if (Lock5 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 95, Screen.height / 2 - 50, 200, 60), button5) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_5_level.activ = true;
+				}
+			}
+			else if (Lock5 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 95, Screen.height / 2 - 50, 200, 60), lock_button5) )
+					level_2UnText.text = "For unlock 5th level collect 450 gold";
+			}
+			float child6;
+			child6 = PlayerPrefs.GetFloat("newTime6");
+			Lock6 = true;
+			if (Lock6 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 95, Screen.height / 2 + 30, 200, 60), button6) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_6_level.activ = true;
+				}
+			}
+			else if (Lock6 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 - 95, Screen.height / 2 + 30, 200, 60), lock_button6) )
+					level_2UnText.text = "For unlock 6th level collect 500 gold";
+			}
+			
+			float child7;
+			child7 = PlayerPrefs.GetFloat("newTime7");
+			Lock7 = true;
+			if (Lock7 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 + 130, Screen.height / 2 - 130, 200, 60), button7) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_7_level.activ = true;
+				}
+			}
+			else if (Lock7 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 + 130, Screen.height / 2 - 130, 200, 60), lock_button7) )
+					level_2UnText.text = "For unlock 7th level collect 550 gold";
+			}
+			
+			float child8;
+			child8 = PlayerPrefs.GetFloat("newTime8");
+			Lock8 = true;
+			if (Lock8 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 + 130, Screen.height / 2 - 50, 200, 60), button8) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_8_level.activ = true;
+				}
+			}
+			else if (Lock8 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 + 130, Screen.height / 2 - 50, 200, 60), lock_button8) )
+					level_2UnText.text = "For unlock 8th level collect 600 gold";
+			}
+			
+			float child9;
+			child9 = PlayerPrefs.GetFloat("newTime9");
+			Lock9 = true;
+			if (Lock9 == true)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 + 130, Screen.height / 2 + 30, 200, 60), button9) )
+				{
+					OptionsGUI = false;
+					off = false;
+					ch_9_level.activ = true;
+				}
+			}
+			else if (Lock9 == false)
+			{
+				if( GUI.Button( new Rect ( Screen.width / 2 + 130, Screen.height / 2 + 30, 200, 60), lock_button9) )
+					level_2UnText.text = "For unlock 9th level collect 650 gold";
+			}
+		}
+		
+		if (OptionsGUI == true)
+		{	
+			if( GUI.Button( new Rect ( Screen.width / 2 - 320, Screen.height / 2 - 130, 200, 60), button1) )
+			{
+				OptionsGUI = false;
+				off = false;
+				ch_1_level.activ = true;
+			}
+			
+			if( GUI.Button( new Rect ( Screen.width /9 - 70, Screen.height / 2 + 100, 60, 60), backbutton) )
+			{
+				off = false;
+				OptionsGUI = false;
+				Application.LoadLevel("Menu");
+			}
+		}
+	}	
+	
+}

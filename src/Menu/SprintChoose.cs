@@ -1,0 +1,236 @@
+[System.Serializable]
+[UnityEngine.ExecuteInEditMode()]
+[UnityEngine.RequireComponent(typeof(UnityEngine.AudioSource))]
+public class SprintChoose : UnityEngine.MonoBehaviour
+{
+	public static bool activ;
+	public UnityEngine.AudioClip TouchIn;
+	public UnityEngine.AudioClip TouchOut;
+	public string LevelName;
+	public bool is_NewGame;
+	public bool is_Options;
+	public static bool OptionsGUI;
+	public UnityEngine.Texture backbutton;
+	public static bool Lock2;
+	public static bool Lock3;
+	public static bool Lock4;
+	public static bool Lock5;
+	public static bool Lock6;
+	public static bool Lock7;
+	public static bool Lock8;
+	public static bool Lock9;
+	public static bool off;
+	public bool is_Exit;
+	public UnityEngine.GameObject camera1;
+	public UnityEngine.GameObject camera2;
+	public bool paused;
+	public UnityEngine.Texture button1;
+	public UnityEngine.Texture button2;
+	public UnityEngine.Texture button3;
+	public UnityEngine.Texture button4;
+	public UnityEngine.Texture button5;
+	public UnityEngine.Texture button6;
+	public UnityEngine.Texture button7;
+	public UnityEngine.Texture button8;
+	public UnityEngine.Texture button9;
+	public UnityEngine.Texture lock_button2;
+	public UnityEngine.Texture lock_button3;
+	public UnityEngine.Texture lock_button4;
+	public UnityEngine.Texture lock_button5;
+	public UnityEngine.Texture lock_button6;
+	public UnityEngine.Texture lock_button7;
+	public UnityEngine.Texture lock_button8;
+	public UnityEngine.Texture lock_button9;
+	public UnityEngine.GUIText level_2UnText;
+	public static float saveLock;
+
+	public virtual void Update()
+	{
+		camera1.active = true;
+		camera2.active = false;
+		saveLock = UnityEngine.PlayerPrefs.GetFloat("lock");
+
+		if (saveLock >= 1)
+			Lock2 = true;
+		if (saveLock >= 2)
+			Lock3 = true;
+		if (saveLock >= 3)
+			Lock4 = true;
+		if (saveLock >= 4)
+			Lock5 = true;
+		if (saveLock >= 5)
+			Lock6 = true;
+		if (saveLock >= 6)
+			Lock7 = true;
+		if (saveLock >= 7)
+			Lock8 = true;
+		if (saveLock >= 8)
+			Lock9 = true;
+	}
+
+	public virtual void OnMouseDown()
+	{
+		this.audio.PlayOneShot(TouchIn);
+	}
+
+	public virtual void OnMouseUp()
+	{
+		this.audio.PlayOneShot(TouchOut);
+		if (is_NewGame)
+		{
+			Timer.vorota = 0;
+			OptionsGUI = true;
+			UnityEngine.Time.timeScale = 0;
+			paused = true;
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		bool b = true;
+		if (off == b)
+		{
+			if (Lock2 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 50, 200, 60), button2))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_2lvl_ch.activ = true;
+				}
+			}
+			else if (Lock2 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button2))
+					level_2UnText.text = "For unlock 2nd level ride 1st level for 38.700 sec";
+			}
+
+			if (Lock3 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 + 30, 200, 60), button3))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_3lvl_ch.activ = true;
+				}
+			}
+			else if (Lock3 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button3))
+					level_2UnText.text = "For unlock 3rd level collect 350 gold";
+			}
+
+			if (Lock4 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 130, 200, 60), button4))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_4lvl_ch.activ = true;
+				}
+			}
+			else if (Lock4 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 130, 200, 60), lock_button4))
+					level_2UnText.text = "For unlock 4th level collect 400 gold";
+			}
+
+			if (Lock5 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 50, 200, 60), button5))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_5lvl_ch.activ = true;
+				}
+			}
+			else if (Lock5 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button5))
+					level_2UnText.text = "For unlock 5th level collect 450 gold";
+			}
+
+			if (Lock6 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 + 30, 200, 60), button6))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_6lvl_ch.activ = true;
+				}
+			}
+			else if (Lock6 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button6))
+					level_2UnText.text = "For unlock 6th level collect 500 gold";
+			}
+
+			if (Lock7 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 130, 200, 60), button7))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_7lvl_ch.activ = true;
+				}
+			}
+			else if (Lock7 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 130, 200, 60), lock_button7))
+					level_2UnText.text = "For unlock 7th level collect 550 gold";
+			}
+
+			if (Lock8 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 50, 200, 60), button8))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_8lvl_ch.activ = true;
+				}
+			}
+			else if (Lock8 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button8))
+					level_2UnText.text = "For unlock 8th level collect 600 gold";
+			}
+
+			if (Lock9 == false)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 + 30, 200, 60), button9))
+				{
+					OptionsGUI = false;
+					off = false;
+					Sprint_9lvl_ch.activ = true;
+				}
+			}
+			else if (Lock9 == b)
+			{
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button9))
+					level_2UnText.text = "For unlock 9th level collect 650 gold";
+			}
+		}
+
+		if (OptionsGUI == b)
+		{
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 130, 200, 60), button1))
+			{
+				OptionsGUI = false;
+				off = false;
+				Sprint_1lvl_ch.activ = true;
+				UnityEngine.Time.timeScale = 1;
+				paused = false;
+			}
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 9 - 70, UnityEngine.Screen.height / 2 + 100, 60, 60), backbutton))
+			{
+				off = false;
+				OptionsGUI = false;
+				UnityEngine.Application.LoadLevel("Menu");
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

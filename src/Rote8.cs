@@ -1,0 +1,10 @@
+[System.Serializable]
+public class Rote8 : UnityEngine.MonoBehaviour {
+    public bool peresek;
+    public virtual void OnTriggerEnter () {
+        if (!peresek) {
+            Timer8.vorota ++;
+            peresek = true;
+        }
+    }
+}

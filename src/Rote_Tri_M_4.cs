@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Rote_Tri_M_4 : MonoBehaviour
+{
+	public bool peresek;
+	
+	void  OnTriggerEnter ()
+	{
+		if(peresek == false)
+		{
+			Timer_tri_M_4.vorota ++;
+			peresek = true;
+		}
+	} 
+	
+		void Main ()
+	{
+		
+	}
+}

@@ -1,0 +1,10 @@
+[System.Serializable]
+public class Started8 : UnityEngine.MonoBehaviour {
+    public bool startonul;
+    public virtual void OnTriggerEnter () {
+        if (!startonul) {
+            Timer8.started = true;
+            startonul = true;
+        }
+    }
+}

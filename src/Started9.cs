@@ -1,0 +1,10 @@
+[System.Serializable]
+public class Started9 : UnityEngine.MonoBehaviour {
+    public bool startonul;
+    public virtual void OnTriggerEnter () {
+        if (!startonul) {
+            Timer9.started = true;
+            startonul = true;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Started_Tri_M_4 : MonoBehaviour
+{
+	public bool startonul;
+	
+	void  OnTriggerEnter ()
+	{
+		if(startonul==false)
+		{
+			Timer_tri_M_4.started = true;
+			startonul = true;	
+		}
+	} 
+	
+		void Main ()
+	{
+		
+	}
+}

@@ -1,0 +1,147 @@
+[System.Serializable]
+public class Timer8 : UnityEngine.MonoBehaviour {
+    [System.NonSerialized]
+    public static bool finished;
+    [System.NonSerialized]
+    public static bool started;
+    public UnityEngine.Texture winningPicture;
+    public UnityEngine.GUIText timer;
+    public UnityEngine.GUIText bestScore;
+    public float raceTime8;
+    public float bestTime;
+    [System.NonSerialized]
+    public static int vorota;
+    public int vorota8;
+    public UnityEngine.Texture restart;
+    public UnityEngine.Texture mainmenu;
+    public UnityEngine.Texture next;
+    public float timeSaved;
+    public float bestSavesdTime8;
+    public bool ad;
+    public virtual void OnTriggerEnter () {
+        vorota8 ++;
+        UnityEngine.Debug.Log("Гонка окончена!");
+        if (vorota8 == 10) {
+            finished = true;
+        }
+    }
+    
+    public virtual void OnGUI () {
+        bool isTrue = true;
+        if (finished && MyChooseLevel.Lock9 != isTrue) {
+            vorota = 0;
+            vorota8 = 0;
+            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 - 30), (System.Single)200, (System.Single)60), restart))) {
+                if ((MyChooseLevel.Lock9 != isTrue)) {
+                    coins.coinObjectCrossed = false;
+                    coins2.coinObjectCrossed2 = false;
+                    coins3.coinObjectCrossed3 = false;
+                    coins4.coinObjectCrossed4 = false;
+                    coins5.coinObjectCrossed5 = false;
+                    coins6.coinObjectCrossed6 = false;
+                    coins7.coinObjectCrossed7 = false;
+                    coins8.coinObjectCrossed8 = false;
+                    coins9.coinObjectCrossed9 = false;
+                    coins10.coinObjectCrossed10 = false;
+                }
+                UnityEngine.Debug.Log("Restart button was pressed awesome");
+                UnityEngine.Application.LoadLevel("8th_level");
+                finished = false;
+                started = false;
+            }
+            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 + 70), (System.Single)200, (System.Single)60), mainmenu))) {
+                if ((MyChooseLevel.Lock9 != isTrue)) {
+                    coins.coinObjectCrossed = false;
+                    coins2.coinObjectCrossed2 = false;
+                    coins3.coinObjectCrossed3 = false;
+                    coins4.coinObjectCrossed4 = false;
+                    coins5.coinObjectCrossed5 = false;
+                    coins6.coinObjectCrossed6 = false;
+                    coins7.coinObjectCrossed7 = false;
+                    coins8.coinObjectCrossed8 = false;
+                    coins9.coinObjectCrossed9 = false;
+                    coins10.coinObjectCrossed10 = false;
+                }
+                finished = false;
+                started = false;
+                Timer.finished = false;
+                Timer.started = false;
+                UnityEngine.Application.LoadLevel("Menu");
+            }
+        }
+        if (finished && MyChooseLevel.Lock9 == isTrue) {
+            vorota = 0;
+            vorota8 = 0;
+            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 - 30), (System.Single)200, (System.Single)60), restart))) {
+                if ((MyChooseLevel.Lock9 != isTrue)) {
+                    coins.coinObjectCrossed = false;
+                    coins2.coinObjectCrossed2 = false;
+                    coins3.coinObjectCrossed3 = false;
+                    coins4.coinObjectCrossed4 = false;
+                    coins5.coinObjectCrossed5 = false;
+                    coins6.coinObjectCrossed6 = false;
+                    coins7.coinObjectCrossed7 = false;
+                    coins8.coinObjectCrossed8 = false;
+                    coins9.coinObjectCrossed9 = false;
+                    coins10.coinObjectCrossed10 = false;
+                }
+                UnityEngine.Debug.Log("Restart button was pressed awesome");
+                UnityEngine.Application.LoadLevel("8th_level");
+                finished = false;
+                started = false;
+            }
+            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 + 70), (System.Single)200, (System.Single)60), next))) {
+                if ((MyChooseLevel.Lock9 != isTrue)) {
+                    coins.coinObjectCrossed = false;
+                    coins2.coinObjectCrossed2 = false;
+                    coins3.coinObjectCrossed3 = false;
+                    coins4.coinObjectCrossed4 = false;
+                    coins5.coinObjectCrossed5 = false;
+                    coins6.coinObjectCrossed6 = false;
+                    coins7.coinObjectCrossed7 = false;
+                    coins8.coinObjectCrossed8 = false;
+                    coins9.coinObjectCrossed9 = false;
+                    coins10.coinObjectCrossed10 = false;
+                }
+                finished = false;
+                started = false;
+                Timer.finished = false;
+                Timer.started = false;
+                UnityEngine.Application.LoadLevel("9th_level");
+            }
+        }
+    }
+    
+    public virtual void Update () {
+        bool isTrue = true;
+        bestSavesdTime8 = UnityEngine.PlayerPrefs.GetFloat("newTime8");
+        bestScore.text = bestSavesdTime8.ToString("f3");
+        if (finished != isTrue && started == isTrue) {
+            vorota8 = vorota;
+            raceTime8 += 1 * UnityEngine.Time.deltaTime;
+            timer.text = raceTime8.ToString("f3");
+        }
+        if (finished) {
+            if (ad != isTrue) {
+                ad = true;
+            }
+            if (bestSavesdTime8 != 0 && !(raceTime8 >= bestSavesdTime8)) {
+                UnityEngine.PlayerPrefs.SetFloat("newTime8", raceTime8);
+            }
+            else {
+                if (bestSavesdTime8 == 0) {
+                    UnityEngine.PlayerPrefs.SetFloat("newTime8", raceTime8);
+                }
+            }
+        }
+    }
+    
+    public virtual void Start () {
+        ad = false;
+        vorota8 = 0;
+        vorota = 0;
+    }
+    
+    static Timer8 () {
+    }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class coins7 : MonoBehaviour {
+
+    static public float money;		// holds current amount of money
+    public GUIText GUItextMoney;
+    public static bool coinObjectCrossed7;
+    public GameObject player;
+
+    void OnTriggerEnter(Collider other7)
+    {
+        money = PlayerPrefs.GetFloat ("coins");		// setting our 'coins' variable to what we saved it as before, so now the value is there.
+    if (coinObjectCrossed7 == false){
+            money = money + 10;				// money equals money + 10
+            PlayerPrefs.SetFloat ("coins", money);		// PlayerPrefs saves our new score with the exact same name we called it earlier, as a float (the number we save must be a float)
+    }
+    coinObjectCrossed7 = true;
+    }
+
+    void Update()
+    {
+        bool b = true;
+        money = PlayerPrefs.GetFloat("coins");
+        GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
+
+        if (coinObjectCrossed7 == b)
+	    { 
+		    Destroy (gameObject);
+	    }
+    }
+}
