@@ -191,7 +191,7 @@ public class MyChooseLevel_v2 : MonoBehaviour
         		if(GUI.Button (new Rect (Screen.width/2-320, Screen.height/2-130, 200, 60), button1 ))	//Level1
 					{
 						OptionsGUI=false;
-						level_1_choice.activ=true;
+						Sprint_1lvl_ch.activ=true;
 					}
 
 				if(GUI.Button (new Rect (Screen.width/2-320, Screen.height/2-50, 200, 60), button2 ))	//Level2

@@ -1,0 +1,68 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class TrialLevel_M_4_choice : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool activ;
+	public Texture Image;
+	public Texture time;
+	public Texture back;
+	public Texture start;
+	public GameObject camera1;
+	public GameObject camera2;
+	private GUIStyle myStyle;
+	public float bestTime;
+	
+	public TrialLevel_M_4_choice()
+	{
+		myStyle = new GUIStyle();
+	}
+	
+	static TrialLevel_M_4_choice()
+	{
+	}
+	
+	public virtual void Start()
+	{
+		activ = false;
+	}
+	
+	public virtual void OnGUI()
+	{
+		bool b = true;
+		bestTime = PlayerPrefs.GetFloat("newTime_tri_M_4");
+		myStyle.fontSize = 25;
+		myStyle.normal.textColor = Color.white;
+		myStyle.fontStyle = FontStyle.Bold;
+		if (activ == b)
+		{
+			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 110, 360, 50), "48.570 sec", myStyle);
+			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 50, 360, 50), "50.000 sec", myStyle);
+			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 10, 360, 50), "53.100 sec", myStyle);
+			GUI.Label(new Rect(Screen.width / 2, Screen.height / 2 - 160, 360, 50), RuntimeServices.op_Addition("BEST TIME: ", bestTime.ToString()), myStyle);
+			GUI.Box(new Rect(Screen.width / 2, Screen.height / 2 - 130, 360, 185), Image);
+			GUI.Label(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 130, 360, 185), time);
+			if (GUI.Button(new Rect(Screen.width / 2 + 100, Screen.height / 2 + 80, 200, 60), start))
+			{
+				camera1.active = false;
+				camera2.active = true;
+				activ = false;
+				Application.LoadLevel("Tri_M_4_level");
+			}
+			if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 + 80, 200, 60), back))
+			{
+				activ = false;
+				MyChooseMountain.OptionsGUI = true;
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	
+}
