@@ -15,7 +15,7 @@ public class Unlock : MonoBehaviour {
 
 		 timebr = PlayerPrefs.GetFloat("newTime");
 		 
-		 if (SprintChoose.Lock2 == false && timebr <= 38.7f)
+		 if (SprintChoose.Lock2 == false && timebr <= 38.7f && timebr != 0)
 		{
 		 
 		 SprintChoose.Lock2 = true;
@@ -29,7 +29,7 @@ public class Unlock : MonoBehaviour {
 		 
 		 timebr3 = PlayerPrefs.GetFloat("newTime2");
 		 
-		 if (SprintChoose.Lock3 == false && timebr3 <= 54.5f)
+		 if (SprintChoose.Lock3 == false && timebr3 <= 54.5f && timebr3 != 0)
 		{
 		 
 		 SprintChoose.Lock3 = true;
@@ -43,7 +43,7 @@ public class Unlock : MonoBehaviour {
 		 
 		 timebr4 = PlayerPrefs.GetFloat("newTime3");
 		 
-		 if (SprintChoose.Lock4 == false && timebr4 <= 67.7f)
+		 if (SprintChoose.Lock4 == false && timebr4 <= 67.7f && timebr4 != 0)
 		{
 		 
 		 SprintChoose.Lock4 = true;
@@ -57,7 +57,7 @@ public class Unlock : MonoBehaviour {
 		 
 		 timebr5 = PlayerPrefs.GetFloat("newTime4");
 		 
-		 if (SprintChoose.Lock5 == false && timebr5 <= 58.7f)
+		 if (SprintChoose.Lock5 == false && timebr5 <= 58.7f && timebr5 != 0)
 		{
 		 
 		 SprintChoose.Lock5 = true;
@@ -71,7 +71,7 @@ public class Unlock : MonoBehaviour {
 		 
 		 timebr6 = PlayerPrefs.GetFloat("newTime5");
 		 
-		 if (SprintChoose.Lock6 == false && timebr6 <= 68.95f)
+		 if (SprintChoose.Lock6 == false && timebr6 <= 68.95f && timebr6 != 0)
 		{
 		 
 		 SprintChoose.Lock6 = true;
@@ -85,7 +85,7 @@ public class Unlock : MonoBehaviour {
 
 		 timebr7 = PlayerPrefs.GetFloat("newTime6");
 		 
-		 if (SprintChoose.Lock7 == false && timebr7 <= 47.7f)
+		 if (SprintChoose.Lock7 == false && timebr7 <= 47.7f && timebr7 != 0)
 		{
 		 
 		 SprintChoose.Lock7 = true;
@@ -99,7 +99,7 @@ public class Unlock : MonoBehaviour {
 		 
 		 timebr8 = PlayerPrefs.GetFloat("newTime7");
 		 
-		 if (SprintChoose.Lock8 == false && timebr8 <= 72.3f)
+		 if (SprintChoose.Lock8 == false && timebr8 <= 72.3f && timebr8 != 0)
 		{
 		 
 		 SprintChoose.Lock8 = true;
@@ -113,7 +113,7 @@ public class Unlock : MonoBehaviour {
 		 
 		 timebr9 = PlayerPrefs.GetFloat("newTime8");
 		 
-		 if (SprintChoose.Lock9 == false && timebr9 <= 70.9f)
+		 if (SprintChoose.Lock9 == false && timebr9 <= 70.9f && timebr9 != 0)
 		{
 		 
 		 SprintChoose.Lock9 = true;

@@ -90,7 +90,7 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 		bool b = true;
 		if (off == b)
 		{
-			if (Lock2 == false)
+			if (Lock2 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 50, 200, 60), button2))
 				{
@@ -99,13 +99,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_2lvl_ch.activ = true;
 				}
 			}
-			else if (Lock2 == b)
+			else if (Lock2 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button2))
 					level_2UnText.text = "For unlock 2nd level ride 1st level for 38.700 sec";
 			}
 
-			if (Lock3 == false)
+			if (Lock3 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 + 30, 200, 60), button3))
 				{
@@ -114,13 +114,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_3lvl_ch.activ = true;
 				}
 			}
-			else if (Lock3 == b)
+			else if (Lock3 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button3))
 					level_2UnText.text = "For unlock 3rd level collect 350 gold";
 			}
 
-			if (Lock4 == false)
+			if (Lock4 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 130, 200, 60), button4))
 				{
@@ -129,13 +129,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_4lvl_ch.activ = true;
 				}
 			}
-			else if (Lock4 == b)
+			else if (Lock4 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 130, 200, 60), lock_button4))
 					level_2UnText.text = "For unlock 4th level collect 400 gold";
 			}
 
-			if (Lock5 == false)
+			if (Lock5 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 50, 200, 60), button5))
 				{
@@ -144,13 +144,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_5lvl_ch.activ = true;
 				}
 			}
-			else if (Lock5 == b)
+			else if (Lock5 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button5))
 					level_2UnText.text = "For unlock 5th level collect 450 gold";
 			}
 
-			if (Lock6 == false)
+			if (Lock6 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 + 30, 200, 60), button6))
 				{
@@ -159,13 +159,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_6lvl_ch.activ = true;
 				}
 			}
-			else if (Lock6 == b)
+			else if (Lock6 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button6))
 					level_2UnText.text = "For unlock 6th level collect 500 gold";
 			}
 
-			if (Lock7 == false)
+			if (Lock7 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 130, 200, 60), button7))
 				{
@@ -174,13 +174,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_7lvl_ch.activ = true;
 				}
 			}
-			else if (Lock7 == b)
+			else if (Lock7 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 130, 200, 60), lock_button7))
 					level_2UnText.text = "For unlock 7th level collect 550 gold";
 			}
 
-			if (Lock8 == false)
+			if (Lock8 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 50, 200, 60), button8))
 				{
@@ -189,13 +189,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_8lvl_ch.activ = true;
 				}
 			}
-			else if (Lock8 == b)
+			else if (Lock8 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button8))
 					level_2UnText.text = "For unlock 8th level collect 600 gold";
 			}
 
-			if (Lock9 == false)
+			if (Lock9 == b)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 + 30, 200, 60), button9))
 				{
@@ -204,7 +204,7 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 					Sprint_9lvl_ch.activ = true;
 				}
 			}
-			else if (Lock9 == b)
+			else if (Lock9 == false)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button9))
 					level_2UnText.text = "For unlock 9th level collect 650 gold";

@@ -84,6 +84,7 @@ public class Championship_choose : MonoBehaviour
 					if (is_NewGame)
 						{Timer.vorota = 0;
 						OptionsGUI = true;
+						off = true;
 						Time.timeScale = 0;
 						paused = true;
 						}
@@ -93,7 +94,7 @@ public class Championship_choose : MonoBehaviour
 			{
 				if (off == true) 
 				{
-				if (!Lock2)
+				if (Lock2)
 				{
 					if (GUI.Button (new Rect ((Screen.width/2)-270, (Screen.height/2)-50, 200, 60), button2)) 
 					{
@@ -101,9 +102,11 @@ public class Championship_choose : MonoBehaviour
 						off = false;
 						Champ_1_choose.off = true;
 						Champ_1_choose.OptionsGUI = true;
+						Time.timeScale = 1;
+						paused = false;
 					}
 				}
-				else if (Lock2 == true) 
+				else if (Lock2 == false) 
 				{
 					if (GUI.Button (new Rect ((Screen.width/2)-320, (Screen.height/2)-50, 200, 60), lock_button2)) 
 								{
@@ -111,7 +114,7 @@ public class Championship_choose : MonoBehaviour
 								}
 							}
 				
-				if (!Lock8)
+				if (Lock8)
 				{
 					if (GUI.Button (new Rect ((Screen.width/2)+80, (Screen.height/2)-50, 200, 60), button8)) 
 					{
@@ -119,9 +122,11 @@ public class Championship_choose : MonoBehaviour
 						off = false;
 						Champ_2_choose.off = true;
 						Champ_2_choose.OptionsGUI = true;
+						Time.timeScale = 1;
+						paused = false;
 					}
 				}
-				else if (Lock8 == true) 
+				else if (Lock8 == false) 
 				{
 					if (GUI.Button (new Rect ((Screen.width/2)+130, (Screen.height/2)-50, 200, 60), lock_button8)) 
 								{
