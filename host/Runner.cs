@@ -54,6 +54,7 @@ public class Runner
 		else
 		{
 			Console.WriteLine ("can't do: " + line);
+			Console.WriteLine ();
 			return;
 		}
 		Show ();

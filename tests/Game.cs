@@ -62,6 +62,12 @@ public class Game : IDisposable
 		return Do ("enter finish");
 	}
 
+	// The text that a GUIText holds on the last screen.
+	public string Text (string name)
+	{
+		return Regex.Match (Screen, "^text " + name + ": (.*)$", RegexOptions.Multiline).Groups[1].Value;
+	}
+
 	public float Pref (string key)
 	{
 		string line = File.ReadAllLines (Path.Combine (folder, "PlayerPrefs.txt")).FirstOrDefault (l => l.StartsWith (key + "="));
