@@ -35,7 +35,6 @@ public class MenuInGame_Tri_2 : MonoBehaviour {
     public void OnMouseUp() {
         audio.PlayOneShot(TouchOut);
         if (is_NewGame == true) {
-            Timer_tri_2.vorota = 0;
            OptionsGUI = true;
             Time.timeScale = 0;
             paused = true;
@@ -60,10 +59,13 @@ public class MenuInGame_Tri_2 : MonoBehaviour {
             Application.LoadLevel ("Tri_2_level");
             Timer_tri_2.finished = false;
             Timer_tri_2.started = false;
+            Timer_tri_2.vorota = 0;
        }
         if (GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), mainmenu)) {
            Time.timeScale = 1;
             paused = false;        
+            Timer_tri_2.finished = false;
+            Timer_tri_2.started = false;
             Application.LoadLevel ("Menu");
        }
         if (GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), back)) {

@@ -63,6 +63,8 @@ public class MenuInGame_Tri_4 : MonoBehaviour {
         if (GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), mainmenu)) {
            Time.timeScale = 1;
             paused = false;        
+            Timer_tri_4.finished = false;
+            Timer_tri_4.started = false;
             Application.LoadLevel ("Menu");
        }
         if (GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), back)) {

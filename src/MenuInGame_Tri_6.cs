@@ -34,7 +34,6 @@ public class MenuInGame_Tri_6 : MonoBehaviour {
     public void OnMouseUp() {
         audio.PlayOneShot(TouchOut);
         if (is_NewGame == true) {
-            Timer_tri_6.vorota = 0;
            OptionsGUI = true;
             Time.timeScale = 0;
             paused = true;
@@ -59,10 +58,13 @@ public class MenuInGame_Tri_6 : MonoBehaviour {
             Application.LoadLevel ("Tri_6_level");
             Timer_tri_6.finished = false;
             Timer_tri_6.started = false;
+            Timer_tri_6.vorota = 0;
        }
         if (GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), mainmenu)) {
            Time.timeScale = 1;
             paused = false;        
+            Timer_tri_6.finished = false;
+            Timer_tri_6.started = false;
             Application.LoadLevel ("Menu");
        }
         if (GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), back)) {

@@ -75,6 +75,8 @@ using UnityEngine;
 				{
 					Time.timeScale = 1;
 					paused = false;
+					Timer_tri_M_1.finished = false;
+					Timer_tri_M_1.started = false;
 					Application.LoadLevel("Menu");
 				}
 				if(GUI.Button(new Rect(Screen.width/2-75, Screen.height/2+70, 200, 60), back))

@@ -65,6 +65,8 @@ public class MenuInGame_l9 : UnityEngine.MonoBehaviour {
             if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 - 30), (System.Single)200, (System.Single)60), mainmenu))) {
                 UnityEngine.Time.timeScale = 1;
                 paused = false;
+                Timer9.finished = false;
+                Timer9.started = false;
                 UnityEngine.Application.LoadLevel("Menu");
             }
             if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 + 70), (System.Single)200, (System.Single)60), back))) {

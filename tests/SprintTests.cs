@@ -102,8 +102,12 @@ public class SprintTests
 
 			game.Do ("tap pause");
 			Assert.Contains ("load 2nd_level", game.Click ("MenuInGame_l2", "restart"));
+			game.Do ("enter start");
 			game.Do ("tap pause");
 			Assert.Contains ("load Menu", game.Click ("MenuInGame_l2", "mainmenu"));
+			game.Click ("MyChooseLevel", "button2");
+			game.Do ("wait 5");
+			Assert.Equal ("", game.Text ("timer"));
 		}
 	}
 }

@@ -43,4 +43,33 @@ public class TrialTests
 			Assert.Contains ("TrialLevel_M_2_choice label: BEST TIME: 66.", game.Screen);
 		}
 	}
+
+	[Fact]
+	public void PauseMidRaceKeepsTheGatesAndItsMainMenuKeepsTheTime ()
+	{
+		using (Game game = new Game ())
+		{
+			game.Do ("tap MyChooseTrial");
+			game.Click ("MyChooseTrial", "button1");
+			game.Click ("MyChooseCanyon", "button1");
+			game.Click ("TrialLevel_1_choice", "start");
+			game.Do ("enter start");
+			game.Do ("enter gate1");
+			game.Do ("tap pause");
+			game.Click ("MenuInGame_Tri_1", "back");
+			for (int gate = 2; gate <= 9; gate++)
+				game.Do ("enter gate" + gate);
+			game.Do ("wait 30");
+			Assert.Contains ("Timer_tri_1 button 1: restart", game.Do ("enter finish"));
+
+			game.Do ("tap pause");
+			game.Click ("MenuInGame_Tri_1", "mainmenu");
+			game.Do ("tap MyChooseTrial");
+			game.Click ("MyChooseTrial", "button1");
+			game.Click ("MyChooseCanyon", "button1");
+			game.Click ("TrialLevel_1_choice", "start");
+			game.Do ("wait 1");
+			Assert.InRange (game.Pref ("newTime_tri_1"), 30f, 30.5f);
+		}
+	}
 }

@@ -31,7 +31,6 @@ public class MenuInGame : MonoBehaviour
 		 
 		audio.PlayOneShot(TouchOut);
 		if (is_NewGame == true) {
-			Timer.vorota = 0;
 			OptionsGUI = true;
 			Time.timeScale = 0;
 			paused = true;
@@ -54,6 +53,7 @@ public class MenuInGame : MonoBehaviour
 				Application.LoadLevel("1st_level");
 				Timer.finished = false;
 				Timer.started = false;
+				Timer.vorota = 0;
 				coins.coinObjectCrossed = false;
 			coins2.coinObjectCrossed2 = false;
 			coins3.coinObjectCrossed3 = false;
@@ -68,6 +68,9 @@ public class MenuInGame : MonoBehaviour
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), mainmenu)){
 				Time.timeScale = 1;
 				paused = false;
+				Timer.finished = false;
+				Timer.started = false;
+				Timer.vorota = 0;
 				Application.LoadLevel("Menu");
 			}
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), back)){

@@ -67,6 +67,8 @@ public class MenuInGame_l3 : MonoBehaviour
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), mainmenu)){
 				Time.timeScale = 1;
 				paused = false;
+				Timer3.finished = false;
+				Timer3.started = false;
 				Application.LoadLevel("Menu");
 			}
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), back)){

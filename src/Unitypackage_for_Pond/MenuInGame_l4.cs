@@ -68,6 +68,8 @@ public class MenuInGame_l4 : MonoBehaviour
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), mainmenu)){
 				Time.timeScale = 1;
 				paused = false;
+				Timer4.finished = false;
+				Timer4.started = false;
 				Application.LoadLevel("Menu");
 			}
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), back)){

@@ -87,6 +87,8 @@ public class MenuInGame_l5 : MonoBehaviour {
 				Time.timeScale = 1;
 				paused=false;
 			
+				Timer5.finished=false;
+				Timer5.started=false;
 				Application.LoadLevel("Menu");
 			}	
 			

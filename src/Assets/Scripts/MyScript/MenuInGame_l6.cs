@@ -87,6 +87,8 @@ public class MenuInGame_l6 : MonoBehaviour {
 				Time.timeScale = 1;
 				paused=false;
 			
+				Timer6.finished=false;
+				Timer6.started=false;
 				Application.LoadLevel("Menu");
 			}	
 			

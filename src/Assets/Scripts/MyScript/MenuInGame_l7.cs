@@ -87,6 +87,8 @@ public class MenuInGame_l7 : MonoBehaviour {
 				Time.timeScale = 1;
 				paused=false;
 			
+				Timer7.finished=false;
+				Timer7.started=false;
 				Application.LoadLevel("Menu");
 			}	
 			
