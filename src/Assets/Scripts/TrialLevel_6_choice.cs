@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -42,7 +41,7 @@ public class TrialLevel_6_choice : MonoBehaviour
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 110, 360, 50), "48.650 sec", myStyle);
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 50, 360, 50), "50.150 sec", myStyle);
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 10, 360, 50), "54.300 sec", myStyle);
-			GUI.Label(new Rect(Screen.width / 2, Screen.height / 2 - 160, 360, 50), RuntimeServices.op_Addition("BEST TIME: ", bestTime.ToString()), myStyle);
+			GUI.Label(new Rect(Screen.width / 2, Screen.height / 2 - 160, 360, 50), "BEST TIME: " + bestTime.ToString(), myStyle);
 			GUI.Box(new Rect(Screen.width / 2, Screen.height / 2 - 130, 360, 185), Image);
 			GUI.Label(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 130, 360, 185), time);
 			if (GUI.Button(new Rect(Screen.width / 2 + 100, Screen.height / 2 + 80, 200, 60), start))
