@@ -1,42 +1,44 @@
+using UnityEngine;
+
 [System.Serializable]
-public class CarChange : UnityEngine.MonoBehaviour {
+public class CarChange : MonoBehaviour {
     public float carsNumber;
-    public UnityEngine.GameObject car1;
-    public UnityEngine.GameObject car2;
-    public UnityEngine.GameObject car3;
-    public UnityEngine.GameObject car4;
-    public UnityEngine.GameObject car5;
+    public GameObject car1;
+    public GameObject car2;
+    public GameObject car3;
+    public GameObject car4;
+    public GameObject car5;
     public virtual void Start () {
-        carsNumber = UnityEngine.PlayerPrefs.GetFloat("carsNumber");
+        carsNumber = PlayerPrefs.GetFloat("carsNumber");
         if (carsNumber == 1) {
-            UnityEngine.Object.Destroy(car2);
-            UnityEngine.Object.Destroy(car3);
-            UnityEngine.Object.Destroy(car4);
-            UnityEngine.Object.Destroy(car5);
+            Destroy(car2);
+            Destroy(car3);
+            Destroy(car4);
+            Destroy(car5);
         }
         if (carsNumber == 2) {
-            UnityEngine.Object.Destroy(car1);
-            UnityEngine.Object.Destroy(car3);
-            UnityEngine.Object.Destroy(car4);
-            UnityEngine.Object.Destroy(car5);
+            Destroy(car1);
+            Destroy(car3);
+            Destroy(car4);
+            Destroy(car5);
         }
         if (carsNumber == 3) {
-            UnityEngine.Object.Destroy(car1);
-            UnityEngine.Object.Destroy(car2);
-            UnityEngine.Object.Destroy(car4);
-            UnityEngine.Object.Destroy(car5);
+            Destroy(car1);
+            Destroy(car2);
+            Destroy(car4);
+            Destroy(car5);
         }
         if (carsNumber == 4) {
-            UnityEngine.Object.Destroy(car1);
-            UnityEngine.Object.Destroy(car2);
-            UnityEngine.Object.Destroy(car3);
-            UnityEngine.Object.Destroy(car5);
+            Destroy(car1);
+            Destroy(car2);
+            Destroy(car3);
+            Destroy(car5);
         }
         if (carsNumber == 5) {
-            UnityEngine.Object.Destroy(car1);
-            UnityEngine.Object.Destroy(car2);
-            UnityEngine.Object.Destroy(car3);
-            UnityEngine.Object.Destroy(car4);
+            Destroy(car1);
+            Destroy(car2);
+            Destroy(car3);
+            Destroy(car4);
         }
     }
 }

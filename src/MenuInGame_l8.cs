@@ -1,20 +1,22 @@
-[UnityEngine.RequireComponent(typeof(UnityEngine.AudioSource))]
-[UnityEngine.ExecuteInEditMode()]
+using UnityEngine;
+
+[RequireComponent(typeof(AudioSource))]
+[ExecuteInEditMode()]
 [System.Serializable]
-public class MenuInGame_l8 : UnityEngine.MonoBehaviour {
-    public UnityEngine.AudioClip TouchIn;
-    public UnityEngine.AudioClip TouchOut;
+public class MenuInGame_l8 : MonoBehaviour {
+    public AudioClip TouchIn;
+    public AudioClip TouchOut;
     public string LevelName;
     public bool is_NewGame;
     public bool is_Options;
     public bool OptionsGUI;
     public bool is_Exit;
-    public UnityEngine.GameObject camera1;
-    public UnityEngine.GameObject camera2;
+    public GameObject camera1;
+    public GameObject camera2;
     public bool paused;
-    public UnityEngine.Texture restart;
-    public UnityEngine.Texture mainmenu;
-    public UnityEngine.Texture back;
+    public Texture restart;
+    public Texture mainmenu;
+    public Texture back;
     public virtual void Start () {
         camera2.active = false;
     }
@@ -28,7 +30,7 @@ public class MenuInGame_l8 : UnityEngine.MonoBehaviour {
         if (is_NewGame) {
             Timer.vorota = 0;
             OptionsGUI = true;
-            UnityEngine.Time.timeScale = 0;
+            Time.timeScale = 0;
             paused = true;
         }
         if (is_Options) {
@@ -37,18 +39,18 @@ public class MenuInGame_l8 : UnityEngine.MonoBehaviour {
             OptionsGUI = true;
         }
         if (is_Exit) {
-            UnityEngine.Application.Quit();
+            Application.Quit();
         }
     }
     
     public virtual void OnGUI () {
         bool isTrue = true;
         if (OptionsGUI == isTrue) {
-            UnityEngine.GUI.Label(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 25), (System.Single)(UnityEngine.Screen.height / 2 - 120), (System.Single)150, (System.Single)30), "       PAUSE");
-            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 - 100), (System.Single)200, (System.Single)60), restart))) {
-                UnityEngine.Time.timeScale = 1;
+            GUI.Label(new Rect(Screen.width / 2 - 25, Screen.height / 2 - 120, 150, 30), "       PAUSE");
+            if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 100, 200, 60), restart)) {
+                Time.timeScale = 1;
                 paused = false;
-                UnityEngine.Application.LoadLevel("8th_level");
+                Application.LoadLevel("8th_level");
                 Timer8.finished = false;
                 Timer8.started = false;
                 coins.coinObjectCrossed = false;
@@ -62,16 +64,16 @@ public class MenuInGame_l8 : UnityEngine.MonoBehaviour {
                 coins9.coinObjectCrossed9 = false;
                 coins10.coinObjectCrossed10 = false;
             }
-            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 - 30), (System.Single)200, (System.Single)60), mainmenu))) {
-                UnityEngine.Time.timeScale = 1;
+            if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 30, 200, 60), mainmenu)) {
+                Time.timeScale = 1;
                 paused = false;
                 Timer8.finished = false;
                 Timer8.started = false;
-                UnityEngine.Application.LoadLevel("Menu");
+                Application.LoadLevel("Menu");
             }
-            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 + 70), (System.Single)200, (System.Single)60), back))) {
+            if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 + 70, 200, 60), back)) {
                 OptionsGUI = false;
-                UnityEngine.Time.timeScale = 1;
+                Time.timeScale = 1;
                 paused = false;
             }
         }

@@ -1,5 +1,7 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Rote9 : UnityEngine.MonoBehaviour {
+public class Rote9 : MonoBehaviour {
     public bool peresek;
     public virtual void OnTriggerEnter () {
         if (!peresek) {

@@ -1,5 +1,7 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Started8 : UnityEngine.MonoBehaviour {
+public class Started8 : MonoBehaviour {
     public bool startonul;
     public virtual void OnTriggerEnter () {
         if (!startonul) {

@@ -1,5 +1,7 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Started9 : UnityEngine.MonoBehaviour {
+public class Started9 : MonoBehaviour {
     public bool startonul;
     public virtual void OnTriggerEnter () {
         if (!startonul) {

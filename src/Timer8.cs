@@ -1,26 +1,28 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Timer8 : UnityEngine.MonoBehaviour {
+public class Timer8 : MonoBehaviour {
     [System.NonSerialized]
     public static bool finished;
     [System.NonSerialized]
     public static bool started;
-    public UnityEngine.Texture winningPicture;
-    public UnityEngine.GUIText timer;
-    public UnityEngine.GUIText bestScore;
+    public Texture winningPicture;
+    public GUIText timer;
+    public GUIText bestScore;
     public float raceTime8;
     public float bestTime;
     [System.NonSerialized]
     public static int vorota;
     public int vorota8;
-    public UnityEngine.Texture restart;
-    public UnityEngine.Texture mainmenu;
-    public UnityEngine.Texture next;
+    public Texture restart;
+    public Texture mainmenu;
+    public Texture next;
     public float timeSaved;
     public float bestSavesdTime8;
     public bool ad;
     public virtual void OnTriggerEnter () {
         vorota8 ++;
-        UnityEngine.Debug.Log("Гонка окончена!");
+        Debug.Log("Гонка окончена!");
         if (vorota8 == 10) {
             finished = true;
         }
@@ -31,7 +33,7 @@ public class Timer8 : UnityEngine.MonoBehaviour {
         if (finished && MyChooseLevel.Lock9 != isTrue) {
             vorota = 0;
             vorota8 = 0;
-            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 - 30), (System.Single)200, (System.Single)60), restart))) {
+            if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 30, 200, 60), restart)) {
                 if ((MyChooseLevel.Lock9 != isTrue)) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
@@ -44,12 +46,12 @@ public class Timer8 : UnityEngine.MonoBehaviour {
                     coins9.coinObjectCrossed9 = false;
                     coins10.coinObjectCrossed10 = false;
                 }
-                UnityEngine.Debug.Log("Restart button was pressed awesome");
-                UnityEngine.Application.LoadLevel("8th_level");
+                Debug.Log("Restart button was pressed awesome");
+                Application.LoadLevel("8th_level");
                 finished = false;
                 started = false;
             }
-            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 + 70), (System.Single)200, (System.Single)60), mainmenu))) {
+            if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 + 70, 200, 60), mainmenu)) {
                 if ((MyChooseLevel.Lock9 != isTrue)) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
@@ -66,13 +68,13 @@ public class Timer8 : UnityEngine.MonoBehaviour {
                 started = false;
                 Timer.finished = false;
                 Timer.started = false;
-                UnityEngine.Application.LoadLevel("Menu");
+                Application.LoadLevel("Menu");
             }
         }
         if (finished && MyChooseLevel.Lock9 == isTrue) {
             vorota = 0;
             vorota8 = 0;
-            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 - 30), (System.Single)200, (System.Single)60), restart))) {
+            if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 30, 200, 60), restart)) {
                 if ((MyChooseLevel.Lock9 != isTrue)) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
@@ -85,12 +87,12 @@ public class Timer8 : UnityEngine.MonoBehaviour {
                     coins9.coinObjectCrossed9 = false;
                     coins10.coinObjectCrossed10 = false;
                 }
-                UnityEngine.Debug.Log("Restart button was pressed awesome");
-                UnityEngine.Application.LoadLevel("8th_level");
+                Debug.Log("Restart button was pressed awesome");
+                Application.LoadLevel("8th_level");
                 finished = false;
                 started = false;
             }
-            if ((UnityEngine.GUI.Button(new UnityEngine.Rect((System.Single)(UnityEngine.Screen.width / 2 - 75), (System.Single)(UnityEngine.Screen.height / 2 + 70), (System.Single)200, (System.Single)60), next))) {
+            if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 + 70, 200, 60), next)) {
                 if ((MyChooseLevel.Lock9 != isTrue)) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
@@ -107,18 +109,18 @@ public class Timer8 : UnityEngine.MonoBehaviour {
                 started = false;
                 Timer.finished = false;
                 Timer.started = false;
-                UnityEngine.Application.LoadLevel("9th_level");
+                Application.LoadLevel("9th_level");
             }
         }
     }
     
     public virtual void Update () {
         bool isTrue = true;
-        bestSavesdTime8 = UnityEngine.PlayerPrefs.GetFloat("newTime8");
+        bestSavesdTime8 = PlayerPrefs.GetFloat("newTime8");
         bestScore.text = bestSavesdTime8.ToString("f3");
         if (finished != isTrue && started == isTrue) {
             vorota8 = vorota;
-            raceTime8 += 1 * UnityEngine.Time.deltaTime;
+            raceTime8 += 1 * Time.deltaTime;
             timer.text = raceTime8.ToString("f3");
         }
         if (finished) {
@@ -126,11 +128,11 @@ public class Timer8 : UnityEngine.MonoBehaviour {
                 ad = true;
             }
             if (bestSavesdTime8 != 0 && !(raceTime8 >= bestSavesdTime8)) {
-                UnityEngine.PlayerPrefs.SetFloat("newTime8", raceTime8);
+                PlayerPrefs.SetFloat("newTime8", raceTime8);
             }
             else {
                 if (bestSavesdTime8 == 0) {
-                    UnityEngine.PlayerPrefs.SetFloat("newTime8", raceTime8);
+                    PlayerPrefs.SetFloat("newTime8", raceTime8);
                 }
             }
         }

@@ -1,50 +1,52 @@
+using UnityEngine;
+
 [System.Serializable]
-[UnityEngine.RequireComponent(typeof(UnityEngine.AudioSource))]
-[UnityEngine.ExecuteInEditMode()]
-public class MyMainMenu : UnityEngine.MonoBehaviour
+[RequireComponent(typeof(AudioSource))]
+[ExecuteInEditMode()]
+public class MyMainMenu : MonoBehaviour
 {
     public string LevelName;
     public bool is_NewGame;
     public bool is_Options;
     public bool OptionsGUI = true;
     public bool is_Exit;
-    public UnityEngine.GameObject camera1;
-    public UnityEngine.GameObject camera2;
+    public GameObject camera1;
+    public GameObject camera2;
     public bool paused;
-    public UnityEngine.Texture championship_pic;
-    public UnityEngine.Texture levels_pic;
-    public UnityEngine.Texture freeRide;
-    public UnityEngine.Texture Orienteering;
-    public UnityEngine.Texture loadingPicture;
-    public UnityEngine.Texture rateButton;
-    public UnityEngine.Texture carselect;
-    public UnityEngine.GUIText loadingText;
-    public UnityEngine.Texture lockFreeRide;
-    public UnityEngine.Texture trial;
-    public UnityEngine.Texture ad;
-    public UnityEngine.Texture ad_fon;
+    public Texture championship_pic;
+    public Texture levels_pic;
+    public Texture freeRide;
+    public Texture Orienteering;
+    public Texture loadingPicture;
+    public Texture rateButton;
+    public Texture carselect;
+    public GUIText loadingText;
+    public Texture lockFreeRide;
+    public Texture trial;
+    public Texture ad;
+    public Texture ad_fon;
     public float lockfreer;
-    public UnityEngine.GUIText textfrl;
+    public GUIText textfrl;
     public float FR;
-    public UnityEngine.GUIStyle custom1;
-    public UnityEngine.GUIStyle custom2;
-    public UnityEngine.GUIStyle custom3;
+    public GUIStyle custom1;
+    public GUIStyle custom2;
+    public GUIStyle custom3;
 
     public virtual void Start()
     {
         bool true1 = true;
         float b;
-        b = UnityEngine.PlayerPrefs.GetFloat("carsNumber");
+        b = PlayerPrefs.GetFloat("carsNumber");
         if (b == 0)
         {
             b = 1;
-            UnityEngine.PlayerPrefs.SetFloat("carsNumber", b);
+            PlayerPrefs.SetFloat("carsNumber", b);
         }
-        FR = UnityEngine.PlayerPrefs.GetFloat("FR");
+        FR = PlayerPrefs.GetFloat("FR");
         if (MyChooseLevel.Lock9 == true1)
         {
             FR = 1;
-            UnityEngine.PlayerPrefs.SetFloat("FR", FR);
+            PlayerPrefs.SetFloat("FR", FR);
         }
         else
         {
@@ -63,7 +65,7 @@ public class MyMainMenu : UnityEngine.MonoBehaviour
         {
             Timer.vorota = 0;
             OptionsGUI = true;
-            UnityEngine.Time.timeScale = 0;
+            Time.timeScale = 0;
             paused = true;
         }
     }
@@ -74,33 +76,33 @@ public class MyMainMenu : UnityEngine.MonoBehaviour
 
         if (lockfreer == 1 || lockfreer == 0)
         {
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 100, UnityEngine.Screen.height / 2 - 30, 200, 60), System.String.Empty, custom2))
+            if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 30, 200, 60), "", custom2))
             {
                 camera1.active = false;
                 camera2.active = true;
                 OptionsGUI = false;
                 lockfreer = 3;
-                UnityEngine.Time.timeScale = 1;
+                Time.timeScale = 1;
                 paused = false;
-                UnityEngine.Application.LoadLevel("FreeRide_level");
+                Application.LoadLevel("FreeRide_level");
             }
         }
         else if (lockfreer >= 2)
         {
-            UnityEngine.Debug.Log("123");
+            Debug.Log("123");
         }
         if (OptionsGUI == b)
         {
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 100, UnityEngine.Screen.height / 2 + 40, 200, 60), System.String.Empty, custom3))
+            if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 40, 200, 60), "", custom3))
             {
-                UnityEngine.Application.LoadLevel("Car_choose");
+                Application.LoadLevel("Car_choose");
                 OptionsGUI = false;
                 lockfreer = 3;
                 camera1.active = false;
                 camera2.active = true;
             }
 
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 100, UnityEngine.Screen.height / 2 - 100, 200, 60), System.String.Empty, custom1)) // championship
+            if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 100, 200, 60), "", custom1)) // championship
             {
                 OptionsGUI = false;
                 lockfreer = 3;

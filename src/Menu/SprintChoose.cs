@@ -1,16 +1,18 @@
+using UnityEngine;
+
 [System.Serializable]
-[UnityEngine.ExecuteInEditMode()]
-[UnityEngine.RequireComponent(typeof(UnityEngine.AudioSource))]
-public class SprintChoose : UnityEngine.MonoBehaviour
+[ExecuteInEditMode()]
+[RequireComponent(typeof(AudioSource))]
+public class SprintChoose : MonoBehaviour
 {
 	public static bool activ;
-	public UnityEngine.AudioClip TouchIn;
-	public UnityEngine.AudioClip TouchOut;
+	public AudioClip TouchIn;
+	public AudioClip TouchOut;
 	public string LevelName;
 	public bool is_NewGame;
 	public bool is_Options;
 	public static bool OptionsGUI;
-	public UnityEngine.Texture backbutton;
+	public Texture backbutton;
 	public static bool Lock2;
 	public static bool Lock3;
 	public static bool Lock4;
@@ -21,34 +23,34 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 	public static bool Lock9;
 	public static bool off;
 	public bool is_Exit;
-	public UnityEngine.GameObject camera1;
-	public UnityEngine.GameObject camera2;
+	public GameObject camera1;
+	public GameObject camera2;
 	public bool paused;
-	public UnityEngine.Texture button1;
-	public UnityEngine.Texture button2;
-	public UnityEngine.Texture button3;
-	public UnityEngine.Texture button4;
-	public UnityEngine.Texture button5;
-	public UnityEngine.Texture button6;
-	public UnityEngine.Texture button7;
-	public UnityEngine.Texture button8;
-	public UnityEngine.Texture button9;
-	public UnityEngine.Texture lock_button2;
-	public UnityEngine.Texture lock_button3;
-	public UnityEngine.Texture lock_button4;
-	public UnityEngine.Texture lock_button5;
-	public UnityEngine.Texture lock_button6;
-	public UnityEngine.Texture lock_button7;
-	public UnityEngine.Texture lock_button8;
-	public UnityEngine.Texture lock_button9;
-	public UnityEngine.GUIText level_2UnText;
+	public Texture button1;
+	public Texture button2;
+	public Texture button3;
+	public Texture button4;
+	public Texture button5;
+	public Texture button6;
+	public Texture button7;
+	public Texture button8;
+	public Texture button9;
+	public Texture lock_button2;
+	public Texture lock_button3;
+	public Texture lock_button4;
+	public Texture lock_button5;
+	public Texture lock_button6;
+	public Texture lock_button7;
+	public Texture lock_button8;
+	public Texture lock_button9;
+	public GUIText level_2UnText;
 	public static float saveLock;
 
 	public virtual void Update()
 	{
 		camera1.active = true;
 		camera2.active = false;
-		saveLock = UnityEngine.PlayerPrefs.GetFloat("lock");
+		saveLock = PlayerPrefs.GetFloat("lock");
 
 		if (saveLock >= 1)
 			Lock2 = true;
@@ -80,7 +82,7 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 		{
 			Timer.vorota = 0;
 			OptionsGUI = true;
-			UnityEngine.Time.timeScale = 0;
+			Time.timeScale = 0;
 			paused = true;
 		}
 	}
@@ -92,7 +94,7 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 		{
 			if (Lock2 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 50, 200, 60), button2))
+				if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 50, 200, 60), button2))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -101,13 +103,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock2 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button2))
+				if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 50, 200, 60), lock_button2))
 					level_2UnText.text = "For unlock 2nd level ride 1st level for 38.700 sec";
 			}
 
 			if (Lock3 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 + 30, 200, 60), button3))
+				if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 + 30, 200, 60), button3))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -116,13 +118,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock3 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button3))
+				if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 + 30, 200, 60), lock_button3))
 					level_2UnText.text = "For unlock 3rd level collect 350 gold";
 			}
 
 			if (Lock4 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 130, 200, 60), button4))
+				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 - 130, 200, 60), button4))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -131,13 +133,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock4 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 130, 200, 60), lock_button4))
+				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 - 130, 200, 60), lock_button4))
 					level_2UnText.text = "For unlock 4th level collect 400 gold";
 			}
 
 			if (Lock5 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 50, 200, 60), button5))
+				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 - 50, 200, 60), button5))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -146,13 +148,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock5 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button5))
+				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 - 50, 200, 60), lock_button5))
 					level_2UnText.text = "For unlock 5th level collect 450 gold";
 			}
 
 			if (Lock6 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 + 30, 200, 60), button6))
+				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 + 30, 200, 60), button6))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -161,13 +163,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock6 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 95, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button6))
+				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 + 30, 200, 60), lock_button6))
 					level_2UnText.text = "For unlock 6th level collect 500 gold";
 			}
 
 			if (Lock7 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 130, 200, 60), button7))
+				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 - 130, 200, 60), button7))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -176,13 +178,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock7 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 130, 200, 60), lock_button7))
+				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 - 130, 200, 60), lock_button7))
 					level_2UnText.text = "For unlock 7th level collect 550 gold";
 			}
 
 			if (Lock8 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 50, 200, 60), button8))
+				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 - 50, 200, 60), button8))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -191,13 +193,13 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock8 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 - 50, 200, 60), lock_button8))
+				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 - 50, 200, 60), lock_button8))
 					level_2UnText.text = "For unlock 8th level collect 600 gold";
 			}
 
 			if (Lock9 == b)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 + 30, 200, 60), button9))
+				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 + 30, 200, 60), button9))
 				{
 					OptionsGUI = false;
 					off = false;
@@ -206,26 +208,26 @@ public class SprintChoose : UnityEngine.MonoBehaviour
 			}
 			else if (Lock9 == false)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 130, UnityEngine.Screen.height / 2 + 30, 200, 60), lock_button9))
+				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 + 30, 200, 60), lock_button9))
 					level_2UnText.text = "For unlock 9th level collect 650 gold";
 			}
 		}
 
 		if (OptionsGUI == b)
 		{
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 130, 200, 60), button1))
+			if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 130, 200, 60), button1))
 			{
 				OptionsGUI = false;
 				off = false;
 				Sprint_1lvl_ch.activ = true;
-				UnityEngine.Time.timeScale = 1;
+				Time.timeScale = 1;
 				paused = false;
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 9 - 70, UnityEngine.Screen.height / 2 + 100, 60, 60), backbutton))
+			if (GUI.Button(new Rect(Screen.width / 9 - 70, Screen.height / 2 + 100, 60, 60), backbutton))
 			{
 				off = false;
 				OptionsGUI = false;
-				UnityEngine.Application.LoadLevel("Menu");
+				Application.LoadLevel("Menu");
 			}
 		}
 	}

@@ -1,14 +1,16 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Sprint_6lvl_ch : UnityEngine.MonoBehaviour
+public class Sprint_6lvl_ch : MonoBehaviour
 {
 	public static bool activ;
-	public UnityEngine.Texture Image;
-	public UnityEngine.Texture time;
-	public UnityEngine.Texture back;
-	public UnityEngine.Texture start;
-	public UnityEngine.GameObject camera1;
-	public UnityEngine.GameObject camera2;
-	private UnityEngine.GUIStyle myStyle = new UnityEngine.GUIStyle();
+	public Texture Image;
+	public Texture time;
+	public Texture back;
+	public Texture start;
+	public GameObject camera1;
+	public GameObject camera2;
+	private GUIStyle myStyle = new GUIStyle();
 	public float bestTime;
 
 	public virtual void Start()
@@ -19,28 +21,28 @@ public class Sprint_6lvl_ch : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		bool b = true;
-		bestTime = UnityEngine.PlayerPrefs.GetFloat("newTime6");
+		bestTime = PlayerPrefs.GetFloat("newTime6");
 		myStyle.fontSize = 25;
-		myStyle.normal.textColor = UnityEngine.Color.white;
-		myStyle.fontStyle = UnityEngine.FontStyle.Bold;
+		myStyle.normal.textColor = Color.white;
+		myStyle.fontStyle = FontStyle.Bold;
 
 		if (activ == b)
 		{
-			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 110, 360, 50), "45.500 sec", myStyle);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 50, 360, 50), "47.700 sec", myStyle);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 + 10, 360, 50), "50.000 sec", myStyle);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 160, 360, 50), "BEST TIME: " + bestTime.ToString(), myStyle);
-			UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 130, 360, 185), Image);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 - 130, 360, 185), time);
+			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 110, 360, 50), "45.500 sec", myStyle);
+			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 50, 360, 50), "47.700 sec", myStyle);
+			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 10, 360, 50), "50.000 sec", myStyle);
+			GUI.Label(new Rect(Screen.width / 2, Screen.height / 2 - 160, 360, 50), "BEST TIME: " + bestTime.ToString(), myStyle);
+			GUI.Box(new Rect(Screen.width / 2, Screen.height / 2 - 130, 360, 185), Image);
+			GUI.Label(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 130, 360, 185), time);
 
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 100, UnityEngine.Screen.height / 2 + 80, 200, 60), start))
+			if (GUI.Button(new Rect(Screen.width / 2 + 100, Screen.height / 2 + 80, 200, 60), start))
 			{
 				camera1.active = false;
 				camera2.active = true;
 				activ = false;
-				UnityEngine.Application.LoadLevel("6th_level");
+				Application.LoadLevel("6th_level");
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 320, UnityEngine.Screen.height / 2 + 80, 200, 60), back))
+			if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 + 80, 200, 60), back))
 			{
 				SprintChoose.off = true;
 				activ = false;
