@@ -98,10 +98,6 @@ public class Champ_1_choose : MonoBehaviour {
 	{	
 		if (off == true)
 		{
-			float child;
-			
-			child = PlayerPrefs.GetFloat("newTime2");
-			
 			Lock2 = true;
 			if (Lock2 == true)
 			{
@@ -118,8 +114,6 @@ public class Champ_1_choose : MonoBehaviour {
 					level_2UnText.text = "For unlock 2nd level ride 1st level for 38.700 sec";
 			}
 			
-			float child2;
-			child2 = PlayerPrefs.GetFloat("newTime3");
 			Lock3 = true;
 			if (Lock3 == true)
 			{
@@ -136,8 +130,6 @@ public class Champ_1_choose : MonoBehaviour {
 					level_2UnText.text = "For unlock 3rd level collect 350 gold";
 			}
 
-			float child4;
-			child4 = PlayerPrefs.GetFloat("newTime4");
 			Lock4 = true;
 			if (Lock4 == true)
 			{
@@ -154,8 +146,6 @@ public class Champ_1_choose : MonoBehaviour {
 					level_2UnText.text = "For unlock 4th level collect 400 gold";
 			}
 
-			float child5;
-			child5 = PlayerPrefs.GetFloat("newTime5");
 			Lock5 = true;
 			if (Lock5 == true)
 			{
@@ -171,8 +161,6 @@ public class Champ_1_choose : MonoBehaviour {
 				if( GUI.Button( new Rect ( Screen.width / 2 - 95, Screen.height / 2 - 50, 200, 60), lock_button5) )
 					level_2UnText.text = "For unlock 5th level collect 450 gold";
 			}
-			float child6;
-			child6 = PlayerPrefs.GetFloat("newTime6");
 			Lock6 = true;
 			if (Lock6 == true)
 			{
@@ -189,8 +177,6 @@ public class Champ_1_choose : MonoBehaviour {
 					level_2UnText.text = "For unlock 6th level collect 500 gold";
 			}
 			
-			float child7;
-			child7 = PlayerPrefs.GetFloat("newTime7");
 			Lock7 = true;
 			if (Lock7 == true)
 			{
@@ -207,8 +193,6 @@ public class Champ_1_choose : MonoBehaviour {
 					level_2UnText.text = "For unlock 7th level collect 550 gold";
 			}
 			
-			float child8;
-			child8 = PlayerPrefs.GetFloat("newTime8");
 			Lock8 = true;
 			if (Lock8 == true)
 			{
@@ -225,8 +209,6 @@ public class Champ_1_choose : MonoBehaviour {
 					level_2UnText.text = "For unlock 8th level collect 600 gold";
 			}
 			
-			float child9;
-			child9 = PlayerPrefs.GetFloat("newTime9");
 			Lock9 = true;
 			if (Lock9 == true)
 			{

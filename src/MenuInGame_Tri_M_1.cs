@@ -57,9 +57,7 @@ using UnityEngine;
 
 		void  OnGUI()
 		{
-			const bool guiON = true;
-			
-			if(OptionsGUI == guiON)
+			if(OptionsGUI == true)
 			{
 				GUI.Label(new Rect(Screen.width/2-25, Screen.height/2-120, 150, 30), "       PAUSE");
 				if(GUI.Button(new Rect(Screen.width/2-75, Screen.height/2-100, 200, 60), restart))

@@ -44,8 +44,7 @@ public class MenuInGame_l9 : MonoBehaviour {
     }
     
     public virtual void OnGUI () {
-        bool isTrue = true;
-        if (OptionsGUI == isTrue) {
+        if (OptionsGUI == true) {
             GUI.Label(new Rect(Screen.width / 2 - 25, Screen.height / 2 - 120, 150, 30), "       PAUSE");
             if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 100, 200, 60), restart)) {
                 Time.timeScale = 1;

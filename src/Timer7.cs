@@ -29,12 +29,11 @@ public class Timer7 : MonoBehaviour {
     }
     
     public virtual void OnGUI () {
-        bool isTrue = true;
-        if (finished && MyChooseLevel.Lock8 != isTrue) {
+        if (finished && MyChooseLevel.Lock8 == false) {
             vorota = 0;
             vorota7 = 0;
             if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 30, 200, 60), restart)) {
-                if ((MyChooseLevel.Lock9 != isTrue)) {
+                if (MyChooseLevel.Lock9 == false) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
                     coins3.coinObjectCrossed3 = false;
@@ -52,7 +51,7 @@ public class Timer7 : MonoBehaviour {
                 started = false;
             }
             if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 + 70, 200, 60), mainmenu)) {
-                if ((MyChooseLevel.Lock9 != isTrue)) {
+                if (MyChooseLevel.Lock9 == false) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
                     coins3.coinObjectCrossed3 = false;
@@ -71,11 +70,11 @@ public class Timer7 : MonoBehaviour {
                 Application.LoadLevel("Menu");
             }
         }
-        if (finished && MyChooseLevel.Lock8 == isTrue) {
+        if (finished && MyChooseLevel.Lock8 == true) {
             vorota = 0;
             vorota7 = 0;
             if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 30, 200, 60), restart)) {
-                if ((MyChooseLevel.Lock9 != isTrue)) {
+                if (MyChooseLevel.Lock9 == false) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
                     coins3.coinObjectCrossed3 = false;
@@ -93,7 +92,7 @@ public class Timer7 : MonoBehaviour {
                 started = false;
             }
             if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 + 70, 200, 60), next)) {
-                if ((MyChooseLevel.Lock9 != isTrue)) {
+                if (MyChooseLevel.Lock9 == false) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
                     coins3.coinObjectCrossed3 = false;
@@ -115,16 +114,15 @@ public class Timer7 : MonoBehaviour {
     }
     
     public virtual void Update () {
-        bool isTrue = true;
         bestSavesdTime7 = PlayerPrefs.GetFloat("newTime7");
         bestScore.text = bestSavesdTime7.ToString("f3");
-        if (finished != isTrue && started == isTrue) {
+        if (finished == false && started == true) {
             vorota7 = vorota;
             raceTime7 += 1 * Time.deltaTime;
             timer.text = raceTime7.ToString("f3");
         }
         if (finished) {
-            if (ad != isTrue) {
+            if (ad == false) {
                 ad = true;
             }
             if (bestSavesdTime7 != 0 && !(raceTime7 >= bestSavesdTime7)) {

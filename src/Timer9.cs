@@ -29,12 +29,11 @@ public class Timer9 : MonoBehaviour {
     }
     
     public virtual void OnGUI () {
-        bool isTrue = true;
         if (finished) {
             vorota = 0;
             vorota9 = 0;
             if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 30, 200, 60), restart)) {
-                if ((MyChooseLevel.Lock9 != isTrue)) {
+                if (MyChooseLevel.Lock9 == false) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
                     coins3.coinObjectCrossed3 = false;
@@ -52,7 +51,7 @@ public class Timer9 : MonoBehaviour {
                 started = false;
             }
             if (GUI.Button(new Rect(Screen.width / 2 - 75, Screen.height / 2 + 70, 200, 60), mainmenu)) {
-                if ((MyChooseLevel.Lock9 != isTrue)) {
+                if (MyChooseLevel.Lock9 == false) {
                     coins.coinObjectCrossed = false;
                     coins2.coinObjectCrossed2 = false;
                     coins3.coinObjectCrossed3 = false;
@@ -74,16 +73,15 @@ public class Timer9 : MonoBehaviour {
     }
     
     public virtual void Update () {
-        bool isTrue = true;
         bestSavesdTime9 = PlayerPrefs.GetFloat("newTime9");
         bestScore.text = bestSavesdTime9.ToString("f3");
-        if (finished != isTrue && started == isTrue) {
+        if (finished == false && started == true) {
             vorota9 = vorota;
             raceTime9 += 1 * Time.deltaTime;
             timer.text = raceTime9.ToString("f3");
         }
         if (finished) {
-            if (ad != isTrue) {
+            if (ad == false) {
                 ad = true;
             }
             if (bestSavesdTime9 != 0 && !(raceTime9 >= bestSavesdTime9)) {

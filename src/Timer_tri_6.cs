@@ -62,12 +62,11 @@ public class Timer_tri_6 : MonoBehaviour
 	void  Update ()
 	{
 		
-		const bool timerOn = true;
 		
 		bestSavesdTime_tri_6 = PlayerPrefs.GetFloat("newTime_tri_6"); 
 		bestScore.text = bestSavesdTime_tri_6.ToString("f3");
 		
-		if ((finished == false) && (started == timerOn))
+		if ((finished == false) && (started == true))
 		{
 			vorota_tri_6 = vorota;
 			raceTime_tri_6 += 1 * Time.deltaTime;

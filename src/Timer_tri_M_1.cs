@@ -62,12 +62,11 @@ public class Timer_tri_M_1 : MonoBehaviour
 	void  Update ()
 	{
 		
-		const bool timerOn = true;
 		
 		bestSavesdTime_tri_M_1 = PlayerPrefs.GetFloat("newTime_tri_M_1"); 
 		bestScore.text = bestSavesdTime_tri_M_1.ToString("f3");
 		
-		if ((finished == false) && (started == timerOn))
+		if ((finished == false) && (started == true))
 		{
 			vorota_tri_M_1 = vorota;
 			raceTime_tri_M_1 += 1 * Time.deltaTime;

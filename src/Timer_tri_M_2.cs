@@ -62,12 +62,11 @@ public class Timer_tri_M_2 : MonoBehaviour
 	void  Update ()
 	{
 		
-		const bool timerOn = true;
 		
 		bestSavesdTime_tri_M_2 = PlayerPrefs.GetFloat("newTime_tri_M_2"); 
 		bestScore.text = bestSavesdTime_tri_M_2.ToString("f3");
 		
-		if ((finished == false) && (started == timerOn))
+		if ((finished == false) && (started == true))
 		{
 			vorota_tri_M_2 = vorota;
 			raceTime_tri_M_2 += 1 * Time.deltaTime;

@@ -36,15 +36,13 @@ public class ch_1_level : MonoBehaviour {
 	
 	void OnGUI ()
 	{
-		bool help = true;
-		
 		bestTime = PlayerPrefs.GetFloat("newTime");
 		
 		myStyle.fontSize = 25;
 		myStyle.normal.textColor = Color.white;
 		myStyle.fontStyle = FontStyle.Bold;
 		
-		if (activ == help)
+		if (activ == true)
 		{
 			GUI.Label( new Rect ( Screen.width / 2 - 250, Screen.height / 2 - 110, 360, 50), "38.460 sec", myStyle);
 			GUI.Label( new Rect ( Screen.width / 2 - 250, Screen.height / 2 - 50, 360, 50), "40.500 sec", myStyle);

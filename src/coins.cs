@@ -11,12 +11,10 @@ public class coins : MonoBehaviour
 	
 	void  Update ()
 	{
-		const bool coinEarned = true;
-				
 		money = PlayerPrefs.GetFloat("coins"); 
 		GUItextMoney.text = money.ToString("f0");
 		
-		if(coinObjectCrossed == coinEarned)
+		if(coinObjectCrossed == true)
 		{
 			Destroy(gameObject);
 		}

@@ -12,12 +12,11 @@ public class coins10 : MonoBehaviour
 	void  Update ()
 	{
 		
-		const bool coinEarned10 = true;
 				
 		money = PlayerPrefs.GetFloat("coins"); 
 		GUItextMoney.text = money.ToString("f0");
 		
-		if(coinObjectCrossed10 == coinEarned10)
+		if(coinObjectCrossed10 == true)
 		{
 			Destroy(gameObject);
 		}

@@ -12,12 +12,11 @@ public class coins2 : MonoBehaviour
 	void  Update ()
 	{
 				
-		const bool coinEarned = true;
 				
 		money = PlayerPrefs.GetFloat("coins"); 
 		GUItextMoney.text = money.ToString("f0");
 		
-		if(coinObjectCrossed2 == coinEarned)
+		if(coinObjectCrossed2 == true)
 		{
 			Destroy(gameObject);
 		}

@@ -19,11 +19,10 @@ public class coins3 : MonoBehaviour {
 
     void Update()
     {
-        bool b = true;
         money = PlayerPrefs.GetFloat("coins");
         GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
 
-        if (coinObjectCrossed3 == b)
+        if (coinObjectCrossed3 == true)
 	    { 
 		    Destroy (gameObject);
 	    }

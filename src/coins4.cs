@@ -19,11 +19,10 @@ public class coins4 : MonoBehaviour {
 
     void Update()
     {
-        bool b = true;
         money = PlayerPrefs.GetFloat("coins");
         GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
 
-        if (coinObjectCrossed4 == b)
+        if (coinObjectCrossed4 == true)
 	    { 
 		    Destroy (gameObject);
 	    }

@@ -19,11 +19,10 @@ public class coins5 : MonoBehaviour {
 
     void Update()
     {
-        bool b = true;
         money = PlayerPrefs.GetFloat("coins");
         GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
 
-        if (coinObjectCrossed5 == b)
+        if (coinObjectCrossed5 == true)
 	    { 
 		    Destroy (gameObject);
 	    }

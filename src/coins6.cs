@@ -19,11 +19,10 @@ public class coins6 : MonoBehaviour {
 
     void Update()
     {
-        bool b = true;
         money = PlayerPrefs.GetFloat("coins");
         GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
 
-        if (coinObjectCrossed6 == b)
+        if (coinObjectCrossed6 == true)
 	    { 
 		    Destroy (gameObject);
 	    }

@@ -19,11 +19,10 @@ public class coins7 : MonoBehaviour {
 
     void Update()
     {
-        bool b = true;
         money = PlayerPrefs.GetFloat("coins");
         GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
 
-        if (coinObjectCrossed7 == b)
+        if (coinObjectCrossed7 == true)
 	    { 
 		    Destroy (gameObject);
 	    }

@@ -19,11 +19,10 @@ public class coins8 : MonoBehaviour {
 
     void Update()
     {
-        bool b = true;
         money = PlayerPrefs.GetFloat("coins");
         GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
 
-        if (coinObjectCrossed8 == b)
+        if (coinObjectCrossed8 == true)
 	    { 
 		    Destroy (gameObject);
 	    }

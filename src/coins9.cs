@@ -19,11 +19,10 @@ public class coins9 : MonoBehaviour {
 
     void Update()
     {
-        bool b = true;
         money = PlayerPrefs.GetFloat("coins");
         GUItextMoney.text = money.ToString("f0");	// the money displayed in our money text
 
-        if (coinObjectCrossed9 == b)
+        if (coinObjectCrossed9 == true)
 	    { 
 		    Destroy (gameObject);
 	    }

@@ -221,10 +221,9 @@ paused = true;
 	void OnGUI()
 		 {
 		
-		 bool b = true;
 
 		 
-		 if (OptionsGUI == b ) 
+		 if (OptionsGUI == true ) 
 		 {
 		
      	     if (GUI.Button(new Rect(Screen.width/2 - 240, Screen.height / 2 - 130, 200, 60), button1))

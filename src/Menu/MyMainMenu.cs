@@ -34,16 +34,15 @@ public class MyMainMenu : MonoBehaviour
 
     public virtual void Start()
     {
-        bool true1 = true;
-        float b;
-        b = PlayerPrefs.GetFloat("carsNumber");
-        if (b == 0)
+        float carsNumber;
+        carsNumber = PlayerPrefs.GetFloat("carsNumber");
+        if (carsNumber == 0)
         {
-            b = 1;
-            PlayerPrefs.SetFloat("carsNumber", b);
+            carsNumber = 1;
+            PlayerPrefs.SetFloat("carsNumber", carsNumber);
         }
         FR = PlayerPrefs.GetFloat("FR");
-        if (MyChooseLevel.Lock9 == true1)
+        if (MyChooseLevel.Lock9 == true)
         {
             FR = 1;
             PlayerPrefs.SetFloat("FR", FR);
@@ -72,8 +71,6 @@ public class MyMainMenu : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool b = true;
-
         if (lockfreer == 1 || lockfreer == 0)
         {
             if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 30, 200, 60), "", custom2))
@@ -91,7 +88,7 @@ public class MyMainMenu : MonoBehaviour
         {
             Debug.Log("123");
         }
-        if (OptionsGUI == b)
+        if (OptionsGUI == true)
         {
             if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 40, 200, 60), "", custom3))
             {

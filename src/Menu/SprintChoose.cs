@@ -89,10 +89,9 @@ public class SprintChoose : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool b = true;
-		if (off == b)
+		if (off == true)
 		{
-			if (Lock2 == b)
+			if (Lock2 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 50, 200, 60), button2))
 				{
@@ -107,7 +106,7 @@ public class SprintChoose : MonoBehaviour
 					level_2UnText.text = "For unlock 2nd level ride 1st level for 38.700 sec";
 			}
 
-			if (Lock3 == b)
+			if (Lock3 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 + 30, 200, 60), button3))
 				{
@@ -122,7 +121,7 @@ public class SprintChoose : MonoBehaviour
 					level_2UnText.text = "For unlock 3rd level collect 350 gold";
 			}
 
-			if (Lock4 == b)
+			if (Lock4 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 - 130, 200, 60), button4))
 				{
@@ -137,7 +136,7 @@ public class SprintChoose : MonoBehaviour
 					level_2UnText.text = "For unlock 4th level collect 400 gold";
 			}
 
-			if (Lock5 == b)
+			if (Lock5 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 - 50, 200, 60), button5))
 				{
@@ -152,7 +151,7 @@ public class SprintChoose : MonoBehaviour
 					level_2UnText.text = "For unlock 5th level collect 450 gold";
 			}
 
-			if (Lock6 == b)
+			if (Lock6 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 - 95, Screen.height / 2 + 30, 200, 60), button6))
 				{
@@ -167,7 +166,7 @@ public class SprintChoose : MonoBehaviour
 					level_2UnText.text = "For unlock 6th level collect 500 gold";
 			}
 
-			if (Lock7 == b)
+			if (Lock7 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 - 130, 200, 60), button7))
 				{
@@ -182,7 +181,7 @@ public class SprintChoose : MonoBehaviour
 					level_2UnText.text = "For unlock 7th level collect 550 gold";
 			}
 
-			if (Lock8 == b)
+			if (Lock8 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 - 50, 200, 60), button8))
 				{
@@ -197,7 +196,7 @@ public class SprintChoose : MonoBehaviour
 					level_2UnText.text = "For unlock 8th level collect 600 gold";
 			}
 
-			if (Lock9 == b)
+			if (Lock9 == true)
 			{
 				if (GUI.Button(new Rect(Screen.width / 2 + 130, Screen.height / 2 + 30, 200, 60), button9))
 				{
@@ -213,7 +212,7 @@ public class SprintChoose : MonoBehaviour
 			}
 		}
 
-		if (OptionsGUI == b)
+		if (OptionsGUI == true)
 		{
 			if (GUI.Button(new Rect(Screen.width / 2 - 320, Screen.height / 2 - 130, 200, 60), button1))
 			{

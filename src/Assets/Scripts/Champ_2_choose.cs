@@ -101,16 +101,14 @@ public class Champ_2_choose : MonoBehaviour  {
 	
 		public void OnGUI () 
 	{
-		bool param2 = true;
-	
-		if(off == param2)
+		if(off == true)
 		{	
 		//level 2
 		float bestTime2 = PlayerPrefs.GetFloat("newTime5");
 		if(bestTime2 <= 68.95f && bestTime2 > 0)
 		Lock2=true;
 		
-		if(	Lock2== param2)
+		if(	Lock2== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 - 320, Screen.height / 2 - 50, 200, 60), button2))
 				{
@@ -131,7 +129,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		if(bestTime3 <= 83.65f && bestTime3 > 0)
 		Lock3=true;
 		
-		if(	Lock3== param2)
+		if(	Lock3== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 - 320, Screen.height / 2 +30 , 200, 60), button3))
 				{
@@ -153,7 +151,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		if(bestTime4 <= 73.50f && bestTime4 > 0)
 		Lock4=true;
 		
-		if(	Lock4== param2)
+		if(	Lock4== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 - 95, Screen.height / 2 - 130, 200, 60), button4))
 				{
@@ -174,7 +172,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		if(bestTime5 <= 97.55f && bestTime5 > 0)
 		Lock5=true;
 		
-		if(	Lock5== param2)
+		if(	Lock5== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 - 95, Screen.height / 2 - 50, 200, 60), button5))
 				{
@@ -195,7 +193,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		if(bestTime6 <= 66.30f && bestTime6 > 0)
 		Lock6=true;
 		
-		if(	Lock6== param2)
+		if(	Lock6== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 - 95, Screen.height / 2 + 30, 200, 60), button6))
 				{
@@ -216,7 +214,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		if(bestTime7 <= 79.50f && bestTime7 > 0)
 		Lock7=true;
 		
-		if(	Lock7== param2)
+		if(	Lock7== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 + 130, Screen.height / 2 - 130, 200, 60), button7))
 				{
@@ -237,7 +235,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		if(bestTime8 <= 50.15f && bestTime8 > 0)
 		Lock8=true;
 		
-		if(	Lock8== param2)
+		if(	Lock8== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 + 130, Screen.height / 2 - 50, 200, 60), button8))
 				{
@@ -258,7 +256,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		if(bestTime9 <= 52.35f && bestTime9 > 0)
 		Lock9=true;
 		
-		if(	Lock9== param2)
+		if(	Lock9== true)
 		{
 				if (GUI.Button(new Rect(Screen.width /2 + 130, Screen.height / 2 + 30, 200, 60), button9))
 				{
@@ -278,7 +276,7 @@ public class Champ_2_choose : MonoBehaviour  {
 		
 		
 		
-		if(OptionsGUI == param2)
+		if(OptionsGUI == true)
 		{
 		
 			//level 1

@@ -67,7 +67,6 @@ public class MyChooseTrial : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		bool b = true;
 		OptionsGUI = false;
 		camera1.active = true;
 		camera2.active = false;
@@ -116,7 +115,7 @@ public class MyChooseTrial : MonoBehaviour
 			level_2UnText.text = "2nd unlocked";
 		}
 		money = PlayerPrefs.GetFloat("coins");
-		if (Lock2 == b && !Lock3 && !(money < 350))
+		if (Lock2 == true && !Lock3 && !(money < 350))
 		{
 			money -= 350;
 			PlayerPrefs.SetFloat("coins", money);
@@ -127,7 +126,7 @@ public class MyChooseTrial : MonoBehaviour
 			level_2UnText.text = "3rd unlocked";
 		}
 		money = PlayerPrefs.GetFloat("coins");
-		if (Lock3 == b && !Lock4 && !(money < 400))
+		if (Lock3 == true && !Lock4 && !(money < 400))
 		{
 			money -= 400;
 			PlayerPrefs.SetFloat("coins", money);
@@ -138,7 +137,7 @@ public class MyChooseTrial : MonoBehaviour
 			level_2UnText.text = "4th unlocked";
 		}
 		money = PlayerPrefs.GetFloat("coins");
-		if (Lock4 == b && !Lock5 && !(money < 450))
+		if (Lock4 == true && !Lock5 && !(money < 450))
 		{
 			money -= 450;
 			PlayerPrefs.SetFloat("coins", money);
@@ -149,7 +148,7 @@ public class MyChooseTrial : MonoBehaviour
 			level_2UnText.text = "5th unlocked";
 		}
 		money = PlayerPrefs.GetFloat("coins");
-		if (Lock5 == b && !Lock6 && !(money < 500))
+		if (Lock5 == true && !Lock6 && !(money < 500))
 		{
 			money -= 500;
 			PlayerPrefs.SetFloat("coins", money);
@@ -160,7 +159,7 @@ public class MyChooseTrial : MonoBehaviour
 			level_2UnText.text = "6th unlocked";
 		}
 		money = PlayerPrefs.GetFloat("coins");
-		if (Lock6 == b && !Lock7 && !(money < 550))
+		if (Lock6 == true && !Lock7 && !(money < 550))
 		{
 			money -= 550;
 			PlayerPrefs.SetFloat("coins", money);
@@ -171,7 +170,7 @@ public class MyChooseTrial : MonoBehaviour
 			level_2UnText.text = "7th unlocked";
 		}
 		money = PlayerPrefs.GetFloat("coins");
-		if (Lock7 == b && !Lock8 && !(money < 600))
+		if (Lock7 == true && !Lock8 && !(money < 600))
 		{
 			money -= 600;
 			PlayerPrefs.SetFloat("coins", money);
@@ -182,7 +181,7 @@ public class MyChooseTrial : MonoBehaviour
 			level_2UnText.text = "8th unlocked";
 		}
 		money = PlayerPrefs.GetFloat("coins");
-		if (Lock8 == b && !Lock9 && !(money < 650))
+		if (Lock8 == true && !Lock9 && !(money < 650))
 		{
 			money -= 650;
 			PlayerPrefs.SetFloat("coins", money);
@@ -213,8 +212,7 @@ public class MyChooseTrial : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool b = true;
-		if (OptionsGUI == b)
+		if (OptionsGUI == true)
 		{
 			if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 130, 200, 60), button1))
 			{

@@ -31,12 +31,11 @@ public class TrialLevel_M_4_choice : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		bestTime = PlayerPrefs.GetFloat("newTime_tri_M_4");
 		myStyle.fontSize = 25;
 		myStyle.normal.textColor = Color.white;
 		myStyle.fontStyle = FontStyle.Bold;
-		if (activ == b)
+		if (activ == true)
 		{
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 110, 360, 50), "48.570 sec", myStyle);
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 50, 360, 50), "50.000 sec", myStyle);

@@ -28,14 +28,12 @@ public class ch_1_level_2 : MonoBehaviour {
 	
 	public void OnGUI () 
 	{
-		bool param0 = true;
-	
 		bestTime = PlayerPrefs.GetFloat("newTime5");
 		myStyle.fontSize = 25;
 		myStyle.normal.textColor = Color.white;
 		myStyle.fontStyle = FontStyle.Bold;	
 		
-		if(	activ == param0)
+		if(	activ == true)
 		{
 			GUI.Label (new Rect (Screen.width/2 - 250 , Screen.height/2 - 110, 360, 50), "67.600 sec", myStyle);
 			

@@ -20,13 +20,12 @@ public class Sprint_2lvl_ch : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		bestTime = PlayerPrefs.GetFloat("newTime2");
 		myStyle.fontSize = 25;
 		myStyle.normal.textColor = Color.white;
 		myStyle.fontStyle = FontStyle.Bold;
 
-		if (activ == b)
+		if (activ == true)
 		{
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 110, 360, 50), "52.070 sec", myStyle);
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 50, 360, 50), "54.500 sec", myStyle);

@@ -20,13 +20,12 @@ public class Sprint_4lvl_ch : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool b = true;
 		bestTime = PlayerPrefs.GetFloat("newTime4");
 		myStyle.fontSize = 25;
 		myStyle.normal.textColor = Color.white;
 		myStyle.fontStyle = FontStyle.Bold;
 
-		if (activ == b)
+		if (activ == true)
 		{
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 110, 360, 50), "56.460 sec", myStyle);
 			GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 50, 360, 50), "58.700 sec", myStyle);

@@ -58,9 +58,7 @@ public class MenuInGame_l5 : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		bool a=true;
-		
-		if( OptionsGUI ==a)
+		if( OptionsGUI ==true)
 		{
 			GUI.Label(new Rect(Screen.width/2-25,Screen.height/2-120,150,30),"       PAUSE");
 		

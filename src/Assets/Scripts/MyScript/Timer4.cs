@@ -32,15 +32,13 @@ public class Timer4 : MonoBehaviour
 	
     void OnGUI()
     {
-		bool a=true;
-		
-		if(finished && MyChooseLevel.Lock5!=a)
+		if(finished && MyChooseLevel.Lock5==false)
 		{
 			vorota=0;
 			vorota4=0;
 			
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), restart)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -60,7 +58,7 @@ public class Timer4 : MonoBehaviour
 			}
 		
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), mainmenu)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -82,13 +80,13 @@ public class Timer4 : MonoBehaviour
 			}	
 		}
 		
-		if(finished && MyChooseLevel.Lock5==a)
+		if(finished && MyChooseLevel.Lock5==true)
 		{
 			vorota=0;
 			vorota4=0;
 			
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), restart)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -108,7 +106,7 @@ public class Timer4 : MonoBehaviour
 			}
 		
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), next)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -132,12 +130,10 @@ public class Timer4 : MonoBehaviour
 	}
 	
 	void Update(){
-			bool a=true;
-			
 			bestSavesdTime4=PlayerPrefs.GetFloat("newTime4");
 			bestScore.text=bestSavesdTime4.ToString("f3");
 		
-		if(!finished && started==a){
+		if(!finished && started==true){
 			vorota4=vorota;
 			raceTime4+=1*Time.deltaTime;
 			timer.text=raceTime4.ToString("f3");

@@ -32,15 +32,13 @@ public class Timer5 : MonoBehaviour
 	
     void OnGUI()
     {
-		bool a=true;
-		
-		if(finished && MyChooseLevel.Lock6!=a)
+		if(finished && MyChooseLevel.Lock6==false)
 		{
 			vorota=0;
 			vorota5=0;
 			
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), restart)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -60,7 +58,7 @@ public class Timer5 : MonoBehaviour
 			}
 		
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), mainmenu)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -81,13 +79,13 @@ public class Timer5 : MonoBehaviour
 			}	
 		}
 		
-		if(finished && MyChooseLevel.Lock6==a)
+		if(finished && MyChooseLevel.Lock6==true)
 		{
 			vorota=0;
 			vorota5=0;
 			
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2-30,200,60), restart)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -107,7 +105,7 @@ public class Timer5 : MonoBehaviour
 			}
 		
 			if(GUI.Button(new Rect(Screen.width/2-75,Screen.height/2+70,200,60), next)){
-				if(MyChooseLevel.Lock9!=a){
+				if(MyChooseLevel.Lock9==false){
 					coins.coinObjectCrossed=false;
 					coins2.coinObjectCrossed2=false;
 					coins3.coinObjectCrossed3=false;
@@ -131,12 +129,10 @@ public class Timer5 : MonoBehaviour
 	}
 	
 	void Update(){
-			bool a=true;
-			
 			bestSavesdTime5=PlayerPrefs.GetFloat("newTime5");
 			bestScore.text=bestSavesdTime5.ToString("f3");
 		
-		if(!finished && started==a){
+		if(!finished && started==true){
 			vorota5=vorota;
 			raceTime5+=1*Time.deltaTime;
 			timer.text=raceTime5.ToString("f3");
