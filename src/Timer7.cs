@@ -141,7 +141,4 @@ public class Timer7 : MonoBehaviour {
         vorota7 = 0;
         vorota = 0;
     }
-    
-    static Timer7 () {
-    }
 }

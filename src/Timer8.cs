@@ -141,7 +141,4 @@ public class Timer8 : MonoBehaviour {
         vorota8 = 0;
         vorota = 0;
     }
-    
-    static Timer8 () {
-    }
 }

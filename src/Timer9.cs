@@ -100,7 +100,4 @@ public class Timer9 : MonoBehaviour {
         vorota9 = 0;
         vorota = 0;
     }
-    
-    static Timer9 () {
-    }
 }

@@ -19,15 +19,9 @@ public class ch_1_level : MonoBehaviour {
 	
 	public float bestTime2;
 	
-	private GUIStyle myStyle;
+	private GUIStyle myStyle = new GUIStyle();
 	
 	public float bestTime;
-	
-	public ch_1_level()
-	{
-		myStyle = new GUIStyle();
-	}
-
 	
 	void Start () 
 	{

@@ -54,16 +54,7 @@ public class MyChooseTrial : MonoBehaviour
 	public GUIText level_2UnText;
 	public float money;
 	public float saveLock;
-	public bool off;
-	
-	public MyChooseTrial()
-	{
-		off = true;
-	}
-	
-	static MyChooseTrial()
-	{
-	}
+	public bool off = true;
 	
 	public virtual void Start()
 	{

@@ -12,17 +12,8 @@ public class TrialLevel_4_choice : MonoBehaviour
 	public Texture start;
 	public GameObject camera1;
 	public GameObject camera2;
-	private GUIStyle myStyle;
+	private GUIStyle myStyle = new GUIStyle();
 	public float bestTime;
-	
-	public TrialLevel_4_choice()
-	{
-		myStyle = new GUIStyle();
-	}
-	
-	static TrialLevel_4_choice()
-	{
-	}
 	
 	public virtual void Start()
 	{

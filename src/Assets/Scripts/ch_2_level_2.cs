@@ -15,12 +15,8 @@ public class ch_2_level_2 : MonoBehaviour {
 				public	Texture medalSilver;
 				public	Texture medalBronze;
 				public	float bestTime2;
-	private	GUIStyle myStyle;
+	private	GUIStyle myStyle = new GUIStyle();
 				public	float bestTime;
-	
-	public ch_2_level_2() {
-		myStyle= new GUIStyle();
-	}
 	
 	public void Start () {
 		activ = false;

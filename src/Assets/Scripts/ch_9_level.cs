@@ -15,12 +15,8 @@ public class ch_9_level : MonoBehaviour {
 				public	Texture medalSilver;
 				public	Texture medalBronze;
 				public	float bestTime2;
-	private	GUIStyle myStyle;
+	private	GUIStyle myStyle = new GUIStyle();
 				public	float bestTime;
-	
-	public ch_9_level() {
-		myStyle= new GUIStyle();
-	}
 	
 	public void Start () {
 		activ = false;
