@@ -103,7 +103,15 @@ public class Car_select : MonoBehaviour {
 			newTime8 = PlayerPrefs.GetFloat("newTime8");
 			newTime9 = PlayerPrefs.GetFloat("newTime9");
 			
-			if (newTime < 100000 )
+			if (newTime <= 40.500f && newTime!=0 &&
+			    newTime2 <= 52.000f && newTime2!=0 &&
+				newTime3 <= 46.32f && newTime3!=0  &&
+				newTime4 <= 55.600f && newTime4!=0&&
+				newTime5 <= 52.400f && newTime5!=0 &&
+				newTime6 <= 57.600f && newTime6!=0 &&
+				newTime7 <= 49.900f && newTime7!=0 &&
+				newTime8 <= 52.750f && newTime8!=0 &&
+				newTime9 <= 52.800f && newTime9!=0)
 			{
 				if( GUI.Button( new Rect ( Screen.width /2 - 100, Screen.height / 2 + 100, 200, 60), select) )
 				{

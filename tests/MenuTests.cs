@@ -60,6 +60,18 @@ public class MenuTests
 		using (Game game = new Game ())
 		{
 			game.Click ("MyMainMenu", "custom3");
+			game.Click ("Car_select", "next");
+			Assert.Contains ("Car_select box: To open the car receive a silver medal  in all races in championship mode 4x4 CUP", game.Screen);
+			Assert.False (game.Shows ("Car_select", "select"));
+			game.Click ("Car_select", "next");
+			game.Click ("Car_select", "next");
+			Assert.Contains ("Car_select box: To open the car receive a silver medal", game.Screen);
+			Assert.False (game.Shows ("Car_select", "select"));
+		}
+		// A silver time, not a gold one, in each of the nine sprint levels.
+		using (Game game = new Game ("newTime=40\nnewTime2=50\nnewTime3=45\nnewTime4=54\nnewTime5=51\nnewTime6=56\nnewTime7=49\nnewTime8=52\nnewTime9=52"))
+		{
+			game.Click ("MyMainMenu", "custom3");
 			Assert.Contains ("Car_select box: SELECTED", game.Screen);
 			game.Click ("Car_select", "next");
 			Assert.DoesNotContain ("SELECTED", game.Screen);
@@ -68,12 +80,12 @@ public class MenuTests
 			Assert.Contains ("Car_select box: SELECTED", game.Screen);
 			game.Click ("Car_select", "next");
 			game.Click ("Car_select", "next");
-			Assert.Contains ("Car_select box: To open the car receive a silver medal", game.Screen);
-			Assert.False (game.Shows ("Car_select", "select"));
+			Assert.True (game.Shows ("Car_select", "select"));
 			game.Click ("Car_select", "next");
 			game.Click ("Car_select", "next");
 			game.Click ("Car_select", "prev");
 			Assert.Contains ("Car_select box: To open the car receive a gold medal", game.Screen);
+			Assert.False (game.Shows ("Car_select", "select"));
 
 			game.Click ("Car_select", "back");
 			Assert.Contains ("destroy car1\ndestroy car3\ndestroy car4\ndestroy car5\n", game.Click ("MyChooseLevel", "button1"));
